@@ -1,0 +1,46 @@
+using System.Collections;
+using UnityEngine;
+
+public class GroundCollision : MonoBehaviour
+{
+	public int collision;
+	private int check;
+	private void Start ()
+	{
+	}
+	private void Update ()
+	{
+	}
+	/// <summary>
+	/// Fires every physics step while touching "Sol", so collision is set back to 1 during the
+	/// grace delay whenever contact resumes.
+	/// </summary>
+	private void OnTriggerStay (Collider other)
+	{
+		if (other.tag == "Sol") {
+			this.check = 1;
+			this.collision = 1;
+		}
+	}
+	private void OnTriggerExit (Collider other)
+	{
+		if (other.tag == "Sol") {
+			this.check = 0;
+            this.StartCoroutine(this.CheckCor());
+		}
+	}
+
+	/// <summary>
+	/// collision stays 1 for 0.5 s after leaving. It drops only if no "Sol" contact set check again
+	/// meanwhile.
+	/// </summary>
+	private System.Collections.IEnumerator CheckCor ()
+	{
+		yield return new WaitForSeconds (0.5f);
+		if (this.check == 1) {
+			this.collision = 1;
+		} else {
+			this.collision = 0;
+		}
+	}
+}

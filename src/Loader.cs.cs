@@ -1,0 +1,828 @@
+using UnityEngine;
+
+public class Loader : MonoBehaviour {
+
+	float Timer;
+	int GarageLoad, CoursesLoad, AccueilLoad, IapLoad, PlayLoad, GarageVehiculeLoad;
+
+	public AndroidAdMobController Banner;
+	public AndroidGoogleAds Smart;
+	public AudioSource Music;
+	public VehiculeSelection Vehicule;
+	public CoursesSelection Level;
+	public PersonnagesSelection Perso;
+	public FadeInAndOut FadeTimer;
+	public int VehiculeLock, LevelLock, PersoLock;
+
+	void Start () {
+		Smart = GameObject.Find("Interstitial Ad").GetComponent<AndroidGoogleAds>();
+		Banner = GameObject.Find("AndroidAdMobController").GetComponent<AndroidAdMobController>();
+		Music = GameObject.Find("Game Music").GetComponent<AudioSource>();
+
+		if(GameObject.Find("VehiculeSelection")!=null)
+		{
+			Vehicule = GameObject.Find("VehiculeSelection").GetComponent<VehiculeSelection>();
+			VehiculeLock = PlayerPrefs.GetInt ("Vehicule_0" + Vehicule.currentChar + "_Lock");
+		}
+		if(GameObject.Find("CoursesSelection")!=null)
+		{
+			Level = GameObject.Find("CoursesSelection").GetComponent<CoursesSelection>();
+			LevelLock = PlayerPrefs.GetInt ("Level_0" + Level.currentChar + "_Lock");
+		}
+		if(GameObject.Find("PersonnagesSelection")!=null)
+		{
+			Perso = GameObject.Find("PersonnagesSelection").GetComponent<PersonnagesSelection>();
+			PersoLock = PlayerPrefs.GetInt ("Perso_0" + Perso.currentChar + "_Lock");
+		}
+		FadeTimer = GameObject.FindWithTag ("Fade").GetComponent<FadeInAndOut>();
+	}
+
+	void Update()
+	{
+		Timer = FadeTimer.timer;
+
+		if(Timer==0 && IapLoad==1)
+		{
+			IapLoad=0;
+			Application.LoadLevel("Iap");
+		}
+
+		if(Timer==0 && GarageLoad==1)
+		{
+			GarageLoad=0;
+			if(PlayerPrefs.GetInt("Remove") == 0)
+			{
+				Banner.ShowInterstitialAd();
+				if(PlayerPrefs.GetInt("Ad") == 7)
+				{
+					Banner.LoadInterstitialAd();
+					PlayerPrefs.SetInt("Ad", 0);
+				}
+			}
+			PlayerPrefs.SetInt("Ad", PlayerPrefs.GetInt("Ad")+1);
+			Application.LoadLevel("Garage");
+		}
+
+		if(Timer==0 && CoursesLoad==1)
+		{
+			CoursesLoad=0;
+			if(PlayerPrefs.GetInt("Remove") == 0)
+			{
+				Banner.ShowInterstitialAd();
+				if(PlayerPrefs.GetInt("Ad") == 7)
+				{
+					Banner.LoadInterstitialAd();
+					PlayerPrefs.SetInt("Ad", 0);
+				}
+			}
+			PlayerPrefs.SetInt("Ad", PlayerPrefs.GetInt("Ad")+1);
+			Music.mute = false;
+			Application.LoadLevel("Courses");
+		}
+		
+		if(Timer==0 && AccueilLoad==1)
+		{
+			AccueilLoad=0;
+			if(PlayerPrefs.GetInt("Remove") == 0)
+			{
+				Banner.ShowInterstitialAd();
+				if(PlayerPrefs.GetInt("Ad") == 7)
+				{
+					Banner.LoadInterstitialAd();
+					PlayerPrefs.SetInt("Ad", 0);
+				}
+			}
+			PlayerPrefs.SetInt("Ad", PlayerPrefs.GetInt("Ad")+1);
+			Application.LoadLevel("Accueil");
+		}
+		
+		if(Timer==0 && GarageVehiculeLoad==1)
+		{
+			GarageVehiculeLoad=0;
+
+			if(PlayerPrefs.GetInt("Remove") == 0)
+			{
+				Banner.ShowInterstitialAd();
+				if(PlayerPrefs.GetInt("Ad") == 7)
+				{
+					Banner.LoadInterstitialAd();
+					PlayerPrefs.SetInt("Ad", 0);
+				}
+			}
+			PlayerPrefs.SetInt("Ad", PlayerPrefs.GetInt("Ad")+1);
+
+			if(PlayerPrefs.GetInt ("Vehicule_0" + Vehicule.currentChar + "_Lock") == 0)
+			{
+				PlayerPrefs.SetInt ("OldCoins", PlayerPrefs.GetInt ("coins"));
+				Application.LoadLevel ("GarageVehicule_0" + Vehicule.currentChar);
+			}
+			else
+			{
+				GarageLoad = 1;
+				GameObject Loader = GameObject.Find("Loader");
+				FadeInAndOut Fade = Loader.GetComponent<FadeInAndOut>();
+				Fade.FadeOut();
+			}
+		}
+
+		if(Timer==0 && PlayLoad==1)
+		{
+			PlayLoad=0;
+			if(PlayerPrefs.GetInt("Level_0" + Level.currentChar + "_Lock")== 0 && PlayerPrefs.GetInt ("Perso_0" + Perso.currentChar + "_Lock") == 0 && PlayerPrefs.GetInt ("Vehicule_0" + Vehicule.currentChar + "_Lock") == 0)
+			{
+				PlayerPrefs.SetInt ("CurrChar", Perso.currentChar);
+				PlayerPrefs.SetInt ("CurrVehicle", Vehicule.currentChar);
+				PlayerPrefs.SetInt ("CurrLevel", Level.currentChar);
+				Application.LoadLevel("Loading");
+			}
+			else
+			{
+				CoursesLoad = 1;
+				GameObject Loader = GameObject.Find("Loader");
+				FadeInAndOut Fade = Loader.GetComponent<FadeInAndOut>();
+				Fade.FadeOut();
+			}
+		}
+	}
+
+
+	public void PlayReal()
+	{
+		Time.timeScale = 1;
+		Music.mute = true;
+
+		if(PlayerPrefs.GetInt("Remove") == 0)
+		{
+			Banner.ShowInterstitialAd();
+			if(PlayerPrefs.GetInt("Ad") == 7)
+			{
+				Banner.LoadInterstitialAd();
+				PlayerPrefs.SetInt("Ad", 0);
+			}
+		}
+		PlayerPrefs.SetInt("Ad", PlayerPrefs.GetInt("Ad")+1);
+		PlayerPrefs.SetInt ("OldCoins", PlayerPrefs.GetInt ("coins"));
+		Application.LoadLevel ("Vehicule_0" + PlayerPrefs.GetInt ("CurrVehicle"));
+		Application.LoadLevelAdditive ("Perso_0" + PlayerPrefs.GetInt ("CurrChar"));
+		Application.LoadLevelAdditive ("Level_0" + PlayerPrefs.GetInt ("CurrLevel"));
+	}
+
+	public void Load()
+	{
+		if(Time.timeScale == 0)
+		{
+			Time.timeScale = 1;
+		}
+		else
+		{
+			Time.timeScale = 1;
+		}
+
+		CoursesLoad = 1;
+		GameObject Loader = GameObject.Find("Loader");
+		FadeInAndOut Fade = Loader.GetComponent<FadeInAndOut>();
+		Fade.FadeOut();
+	}
+
+	public void Iap()
+	{
+		GameObject Loader = GameObject.Find("Loader");
+		FadeInAndOut Fade = Loader.GetComponent<FadeInAndOut>();
+		Fade.FadeOut();
+		IapLoad = 1;
+	}
+
+	public void Garage()
+	{
+		if(Time.timeScale == 0)
+		{
+			Time.timeScale = 1;
+		}
+		else
+		{
+			Time.timeScale = 1;
+		}
+
+		GameObject Loader = GameObject.Find("Loader");
+		FadeInAndOut Fade = Loader.GetComponent<FadeInAndOut>();
+		Fade.FadeOut();
+		GarageLoad = 1;
+	}
+
+	public void BackAccueil()
+	{
+		if(Time.timeScale == 0)
+		{
+			Time.timeScale = 1;
+		}
+		else
+		{
+			Time.timeScale = 1;
+		}
+
+		GameObject Loader = GameObject.Find("Loader");
+		FadeInAndOut Fade = Loader.GetComponent<FadeInAndOut>();
+		Fade.FadeOut();
+		AccueilLoad = 1;
+	}
+
+	public void Play()
+	{
+		GameObject Level = GameObject.Find("CoursesSelection");
+		CoursesSelection Course = Level.GetComponent<CoursesSelection>();
+		GameObject Perso = GameObject.Find("PersonnagesSelection");
+		PersonnagesSelection Perso_2 = Perso.GetComponent<PersonnagesSelection>();
+
+		if(PlayerPrefs.GetInt("Level_0" + Course.currentChar + "_Lock")== 0 && PlayerPrefs.GetInt ("Perso_0" + Perso_2.currentChar + "_Lock") == 0 && PlayerPrefs.GetInt ("Vehicule_0" + Vehicule.currentChar + "_Lock") == 0)
+		{
+			GameObject Loader = GameObject.Find("Loader");
+			FadeInAndOut Fade = Loader.GetComponent<FadeInAndOut>();
+			Fade.FadeOut();
+			PlayLoad = 1;
+		}
+		else
+		{
+			Application.LoadLevelAdditive("Unlock_Items");
+		}
+	}
+	
+	public void CharNext()
+	{
+		GameObject target_1 = GameObject.Find("PersonnagesSelection");
+		PersonnagesSelection currentChar = target_1.GetComponent<PersonnagesSelection>();
+		
+		currentChar.currentChar ++;
+		if(currentChar.currentChar>=4)
+		{currentChar.currentChar= 4;}
+	}
+	
+	public void CharPrevious()
+	{
+		GameObject target_1 = GameObject.Find("PersonnagesSelection");
+		PersonnagesSelection currentChar = target_1.GetComponent<PersonnagesSelection>();
+		
+		currentChar.currentChar --;
+		if(currentChar.currentChar<=0)
+		{currentChar.currentChar= 0;}
+	}
+	
+	public void CourseNext()
+	{
+		GameObject target_1 = GameObject.Find("CoursesSelection");
+		CoursesSelection currentChar = target_1.GetComponent<CoursesSelection>();
+		
+		currentChar.currentChar ++;
+		if(currentChar.currentChar>=4)
+		{currentChar.currentChar= 4;}
+	}
+	
+	public void CoursePrevious()
+	{
+		GameObject target_1 = GameObject.Find("CoursesSelection");
+		CoursesSelection currentChar = target_1.GetComponent<CoursesSelection>();
+		
+		currentChar.currentChar --;
+		if(currentChar.currentChar<=0)
+		{currentChar.currentChar= 0;}
+	}
+	
+	public void VehiculeNext()
+	{
+		Vehicule.currentChar ++;
+		if(Vehicule.currentChar>=4)
+		{Vehicule.currentChar= 4;}
+	}
+	
+	public void VehiculePrevious()
+	{
+		Vehicule.currentChar --;
+		if(Vehicule.currentChar<=0)
+		{Vehicule.currentChar= 0;}
+	}
+
+	public void GarageVehicule()
+	{
+		if(PlayerPrefs.GetInt ("Vehicule_0" + Vehicule.currentChar + "_Lock") == 0)
+		{
+			GarageVehiculeLoad = 1;
+			GameObject Loader = GameObject.Find("Loader");
+			FadeInAndOut Fade = Loader.GetComponent<FadeInAndOut>();
+			Fade.FadeOut();
+		}
+		else
+		{
+			Application.LoadLevelAdditive("Unlock_Items");
+		}
+	}
+	
+	public void VehiculeUnlock()
+	{
+		int Coins = PlayerPrefs.GetInt ("coins");
+		GameObject Vehicle = GameObject.Find("Vehicule Price");
+		UILabel Veh = Vehicle.GetComponent<UILabel>();
+		if(Veh.text.ToString()!="Coming Soon" && Veh.text.ToString()!="Free")
+		{
+			if(Coins>=System.Convert.ToInt32(Veh.text.ToString()))
+			{
+				PlayerPrefs.SetInt ("Vehicule_0" + Vehicule.currentChar + "_Lock", 0);
+				PlayerPrefs.SetInt ("coins", Coins-System.Convert.ToInt32(Veh.text.ToString()));
+				Application.LoadLevelAdditive("PopUp_Buy");
+			}
+			else
+			{
+				Application.LoadLevelAdditive("PopUp_Need");
+			}
+		}
+		else if(Veh.text.ToString()=="Free")
+		{
+			PlayerPrefs.SetInt ("Vehicule_0" + Vehicule.currentChar + "_Lock", 0);
+			Application.LoadLevelAdditive("PopUp_Buy");
+		}
+		else
+		{
+			Application.LoadLevelAdditive("PopUp_Coming");
+		}
+	}
+
+	public void PersoUnlock()
+	{
+		int Coins = PlayerPrefs.GetInt ("coins");
+		GameObject Perso = GameObject.Find("PersonnagesSelection");
+		PersonnagesSelection currentChar = Perso.GetComponent<PersonnagesSelection>();
+		GameObject Price = GameObject.Find("Perso Price");
+		UILabel Perso_Price = Price.GetComponent<UILabel>();
+		if(Perso_Price.text.ToString()!="Coming Soon" && Perso_Price.text.ToString()!="Free")
+		{
+			if(Coins>=System.Convert.ToInt32(Perso_Price.text.ToString()))
+			{
+				PlayerPrefs.SetInt ("Perso_0" + currentChar.currentChar + "_Lock", 0);
+				PlayerPrefs.SetInt ("coins", Coins-System.Convert.ToInt32(Perso_Price.text.ToString()));
+				Application.LoadLevelAdditive("PopUp_Buy");
+			}
+			else
+			{
+				Application.LoadLevelAdditive("PopUp_Need");
+			}
+		}
+		else
+		{
+			Application.LoadLevelAdditive("PopUp_Coming");
+		}
+	}
+
+
+	public void CourseUnlock()
+	{
+		int Coins = PlayerPrefs.GetInt ("coins");
+		GameObject Level = GameObject.Find("CoursesSelection");
+		CoursesSelection currentChar = Level.GetComponent<CoursesSelection>();
+		GameObject Price = GameObject.Find("Level Price");
+		UILabel Level_Price = Price.GetComponent<UILabel>();
+		if(Level_Price.text.ToString()!="Coming Soon" &&  Level_Price.text.ToString()!="Free")
+		{
+			if(Coins>=System.Convert.ToInt32(Level_Price.text.ToString()))
+			{
+				PlayerPrefs.SetInt ("Level_0" + currentChar.currentChar + "_Lock", 0);
+				PlayerPrefs.SetInt ("coins", Coins-System.Convert.ToInt32(Level_Price.text.ToString()));
+				Application.LoadLevelAdditive("PopUp_Buy");
+			}
+			else
+			{
+				Application.LoadLevelAdditive("PopUp_Need");
+			}
+		}
+		else if(Level_Price.text.ToString()=="Coming Soon")
+		{
+			Application.LoadLevelAdditive("PopUp_Coming");
+		} 
+		else if (Level_Price.text.ToString ()== "Free") 
+		{
+			PlayerPrefs.SetInt ("Level_0" + currentChar.currentChar + "_Lock", 0);
+			Application.LoadLevelAdditive("PopUp_Buy");
+		}
+	}
+	
+	public void PopUpBuyExit()
+	{
+		GameObject target = GameObject.Find ("UI Root");
+		Transform Tag = target.GetComponent<Transform> ();
+		if(Tag.tag=="PopUpBuy")
+		{
+			GameObject Pop_Target = GameObject.Find("Menus Pop Up");
+			PopUpAnim Pop_Anim = Pop_Target.GetComponent<PopUpAnim>();
+			Pop_Anim.Exit = 1;
+		}
+	}
+
+	public void PopUpNeedShop()
+	{
+		GameObject target = GameObject.Find ("UI Root");
+		Transform Tag = target.GetComponent<Transform> ();
+		if(Tag.tag=="PopUpBuy")
+		{
+			Application.LoadLevel ("Iap");
+		}
+	}
+	
+	public void Pause()
+	{
+		GameObject Grumpy = GameObject.Find("Follow");
+		if(!Grumpy.rigidbody.useGravity)
+		{
+			if(Time.timeScale <= 1)
+			{
+				Time.timeScale = 0;
+			}
+			else
+			{
+				Time.timeScale = 1;
+			}
+			Application.LoadLevelAdditive("Pause");
+		}
+	}
+
+	public void Help()
+	{
+		GameObject Grumpy = GameObject.Find("Follow");
+		if(!Grumpy.rigidbody.useGravity)
+		{
+			if(Time.timeScale <= 1)
+			{
+				Time.timeScale = 0;
+			}
+			else
+			{
+				Time.timeScale = 1;
+			}
+			Application.LoadLevelAdditive("Help");
+		}
+	}
+	
+	public void Resume()
+	{
+		GameObject target = GameObject.Find ("UI Root");
+		Transform Tag = target.GetComponent<Transform> ();
+
+		GameObject Sound_Level = GameObject.Find("Level");
+		AudioSource Music_Level = Sound_Level.GetComponent<AudioSource>();
+		
+		GameObject Sound_Velo = GameObject.Find("Velo");
+		AudioSource Music_Velo = Sound_Velo.GetComponent<AudioSource>();
+		Music_Level.mute  = false;
+		Music_Velo.mute  = false;
+		Music_Level.pitch = 1.0f;
+
+		if(PlayerPrefs.GetInt("Remove") == 0)
+		{
+			Banner.ShowInterstitialAd();
+			if(PlayerPrefs.GetInt("Ad") == 7)
+			{
+				Banner.LoadInterstitialAd();
+				PlayerPrefs.SetInt("Ad", 0);
+			}
+		}
+		PlayerPrefs.SetInt("Ad", PlayerPrefs.GetInt("Ad")+1);
+		
+		if(Tag.tag=="PopUpBuy")
+		{
+			GameObject Pop_Target = GameObject.Find("Menus Pop Up");
+			PopUpAnim Pop_Anim = Pop_Target.GetComponent<PopUpAnim>();
+			Pop_Anim.Exit = 1;
+		}
+		if(Time.timeScale == 0)
+		{
+			Time.timeScale = 1;
+		}
+		else
+		{
+			Time.timeScale = 0;
+		}
+		Smart.B2Hide();
+	}
+	
+	public void Retry()
+	{
+		GameObject Level = GameObject.Find("Level");
+		GameObject Perso = GameObject.Find("Grumpy");
+		GameObject Vehi = GameObject.Find("Velo");
+
+		if(PlayerPrefs.GetInt("Remove") == 0)
+		{
+			Banner.ShowInterstitialAd();
+			if(PlayerPrefs.GetInt("Ad") == 7)
+			{
+				Banner.LoadInterstitialAd();
+				PlayerPrefs.SetInt("Ad", 0);
+			}
+		}
+		PlayerPrefs.SetInt("Ad", PlayerPrefs.GetInt("Ad")+1);
+
+		PlayerPrefs.SetInt ("OldCoins", PlayerPrefs.GetInt ("coins"));
+		Application.LoadLevel(Vehi.tag);
+		Application.LoadLevelAdditive(Perso.tag);
+		Application.LoadLevelAdditive(Level.tag);
+		Time.timeScale = 1;
+	}
+
+	public void CharNextSwipe()
+	{
+		GameObject target_1 = GameObject.Find("PersonnagesSelection");
+		PersonnagesSelection currentChar = target_1.GetComponent<PersonnagesSelection>();
+
+		GameObject target_2 = GameObject.Find("SwipeChar");
+		UIScrollBar Swipe = target_2.GetComponent<UIScrollBar>();
+		
+		if(Swipe.value < 0.25f) 
+		{
+			currentChar.currentChar ++;
+			Swipe.value = 0.5f;
+		}
+		if(currentChar.currentChar>=4)
+		{currentChar.currentChar= 4;}
+	}
+	
+	public void CharPrevSwipe()
+	{
+		GameObject target_1 = GameObject.Find("PersonnagesSelection");
+		PersonnagesSelection currentChar = target_1.GetComponent<PersonnagesSelection>();
+
+		GameObject target_2 = GameObject.Find("SwipeChar");
+		UIScrollBar Swipe = target_2.GetComponent<UIScrollBar>();
+
+		if(Swipe.value > 0.75f) 
+		{
+			currentChar.currentChar --;
+			Swipe.value = 0.5f;
+		}
+		if(currentChar.currentChar<=0)
+		{currentChar.currentChar= 0;}
+	}
+
+	public void VehicleNextSwipe()
+	{
+		GameObject target_2 = GameObject.Find("SwipeVehicle");
+		UIScrollBar Swipe = target_2.GetComponent<UIScrollBar>();
+		
+		if(Swipe.value < 0.25f) 
+		{
+			Vehicule.currentChar ++;
+			Swipe.value = 0.5f;
+		}
+		if(Vehicule.currentChar>=4)
+		{Vehicule.currentChar= 4;}
+	}
+	
+	public void VehiclePrevSwipe()
+	{
+		GameObject target_2 = GameObject.Find("SwipeVehicle");
+		UIScrollBar Swipe = target_2.GetComponent<UIScrollBar>();
+		
+		if(Swipe.value > 0.75f) 
+		{
+			Vehicule.currentChar --;
+			Swipe.value = 0.5f;
+		}
+		if(Vehicule.currentChar<=0)
+		{Vehicule.currentChar= 0;}
+	}
+
+	public void LevelNextSwipe()
+	{
+		GameObject target_1 = GameObject.Find("CoursesSelection");
+		CoursesSelection currentChar = target_1.GetComponent<CoursesSelection>();
+		
+		GameObject target_2 = GameObject.Find("SwipeLevel");
+		UIScrollBar Swipe = target_2.GetComponent<UIScrollBar>();
+		
+		if(Swipe.value < 0.25f) 
+		{
+			currentChar.currentChar ++;
+			Swipe.value = 0.5f;
+		}
+		if(currentChar.currentChar>=4)
+		{currentChar.currentChar= 4;}
+	}
+	
+	public void LevelPrevSwipe()
+	{
+		GameObject target_1 = GameObject.Find("CoursesSelection");
+		CoursesSelection currentChar = target_1.GetComponent<CoursesSelection>();
+		
+		GameObject target_2 = GameObject.Find("SwipeLevel");
+		UIScrollBar Swipe = target_2.GetComponent<UIScrollBar>();
+		
+		if(Swipe.value > 0.75f) 
+		{
+			currentChar.currentChar --;
+			Swipe.value = 0.5f;
+		}
+		if(currentChar.currentChar<=0)
+		{currentChar.currentChar= 0;}
+	}
+
+	public void Mute()
+	{
+		GameObject target = GameObject.Find ("Control - Mute");
+		UIToggle Togg = target.GetComponent<UIToggle> ();
+		if(Togg.value==true)
+		{
+			AudioListener.pause = true;
+			PlayerPrefs.SetInt ("Sound", 0);
+		}
+		if(Togg.value==false)
+		{
+			AudioListener.pause = false;
+			PlayerPrefs.SetInt ("Sound", 1);
+		}
+	}
+
+	public void MusicMute()
+	{
+		GameObject target = GameObject.Find ("Music - Mute");
+		UIToggle Togg = target.GetComponent<UIToggle> ();
+		
+		GameObject MenuMusic_ = GameObject.Find ("Game Music");
+		AudioSource MenuMusic = MenuMusic_.GetComponent<AudioSource> ();
+
+		if(Togg.value==true)
+		{
+			MenuMusic.mute = true;
+			MenuMusic.volume = 0f;
+			PlayerPrefs.SetInt ("SoundMusic", 0);
+			if(GameObject.Find ("Level")!=null)
+			{
+				GameObject MenuMusic_2_ = GameObject.Find ("Level");
+				AudioSource MenuMusic_2 = MenuMusic_2_.GetComponent<AudioSource> ();
+				MenuMusic_2.mute = true;
+				MenuMusic_2.volume = 0;
+			}
+		}
+		if(Togg.value==false)
+		{
+			MenuMusic.mute = false;
+			MenuMusic.volume = 1f;
+			PlayerPrefs.SetInt ("SoundMusic", 1);
+			if(GameObject.Find ("Level")!=null)
+			{
+				GameObject MenuMusic_2_ = GameObject.Find ("Level");
+				AudioSource MenuMusic_2 = MenuMusic_2_.GetComponent<AudioSource> ();
+				MenuMusic_2.mute = false;
+				MenuMusic_2.volume = 0.15f;
+			}
+		}
+	}
+
+	public void Perso_Skin_00()
+	{
+		GameObject Perso = GameObject.Find ("PersonnagesSelection");
+		PersonnagesSelection currentChar = Perso.GetComponent<PersonnagesSelection>();
+		
+		GameObject SPrite_00 = GameObject.Find ("Perso_0" + currentChar.currentChar + "_Skin_00");
+		UI2DSprite Sprite_00 = SPrite_00.GetComponent<UI2DSprite> ();
+		
+		GameObject SPrite_01 = GameObject.Find ("Perso_0" + currentChar.currentChar + "_Skin_01");
+		UI2DSprite Sprite_01 = SPrite_01.GetComponent<UI2DSprite> ();
+		
+		GameObject SPrite_02 = GameObject.Find ("Perso_0" + currentChar.currentChar + "_Skin_02");
+		UI2DSprite Sprite_02 = SPrite_02.GetComponent<UI2DSprite> ();
+		
+		Sprite_00.enabled = true;
+		Sprite_01.enabled = false;
+		Sprite_02.enabled = false;
+			
+		PlayerPrefs.SetInt ("Perso_0" + currentChar.currentChar + "_currentSkin" , 0);
+	}
+	
+	public void Perso_Skin_01()
+	{
+		GameObject Perso = GameObject.Find ("PersonnagesSelection");
+		PersonnagesSelection currentChar = Perso.GetComponent<PersonnagesSelection>();
+		
+		GameObject SPrite_00 = GameObject.Find ("Perso_0" + currentChar.currentChar + "_Skin_00");
+		UI2DSprite Sprite_00 = SPrite_00.GetComponent<UI2DSprite> ();
+		
+		GameObject SPrite_01 = GameObject.Find ("Perso_0" + currentChar.currentChar + "_Skin_01");
+		UI2DSprite Sprite_01 = SPrite_01.GetComponent<UI2DSprite> ();
+		
+		GameObject SPrite_02 = GameObject.Find ("Perso_0" + currentChar.currentChar + "_Skin_02");
+		UI2DSprite Sprite_02 = SPrite_02.GetComponent<UI2DSprite> ();
+		
+		Sprite_00.enabled = false;
+		Sprite_01.enabled = true;
+		Sprite_02.enabled = false;
+		
+		PlayerPrefs.SetInt ("Perso_0" + currentChar.currentChar + "_currentSkin" , 1);		
+	}
+	
+	public void Perso_Skin_02()
+	{
+		GameObject Perso = GameObject.Find ("PersonnagesSelection");
+		PersonnagesSelection currentChar = Perso.GetComponent<PersonnagesSelection>();
+		
+		GameObject SPrite_00 = GameObject.Find ("Perso_0" + currentChar.currentChar + "_Skin_00");
+		UI2DSprite Sprite_00 = SPrite_00.GetComponent<UI2DSprite> ();
+		
+		GameObject SPrite_01 = GameObject.Find ("Perso_0" + currentChar.currentChar + "_Skin_01");
+		UI2DSprite Sprite_01 = SPrite_01.GetComponent<UI2DSprite> ();
+		
+		GameObject SPrite_02 = GameObject.Find ("Perso_0" + currentChar.currentChar + "_Skin_02");
+		UI2DSprite Sprite_02 = SPrite_02.GetComponent<UI2DSprite> ();
+		
+		Sprite_00.enabled = false;
+		Sprite_01.enabled = false;
+		Sprite_02.enabled = true;
+		
+		PlayerPrefs.SetInt ("Perso_0" + currentChar.currentChar + "_currentSkin" , 2);		
+	}
+
+	public void Vehicule_Skin_00()
+	{
+		GameObject SPrite_00 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_00");
+		UI2DSprite Sprite_00 = SPrite_00.GetComponent<UI2DSprite> ();
+		
+		GameObject SPrite_01 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_01");
+		UI2DSprite Sprite_01 = SPrite_01.GetComponent<UI2DSprite> ();
+		
+		GameObject SPrite_02 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_02");
+		UI2DSprite Sprite_02 = SPrite_02.GetComponent<UI2DSprite> ();
+		
+		Sprite_00.enabled = true;
+		Sprite_01.enabled = false;
+		Sprite_02.enabled = false;
+		
+		PlayerPrefs.SetInt ("Vehicule_0" + Vehicule.currentChar + "_currentSkin" , 0);
+	}
+	
+	public void Vehicule_Skin_01()
+	{
+		GameObject SPrite_00 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_00");
+		UI2DSprite Sprite_00 = SPrite_00.GetComponent<UI2DSprite> ();
+		
+		GameObject SPrite_01 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_01");
+		UI2DSprite Sprite_01 = SPrite_01.GetComponent<UI2DSprite> ();
+		
+		GameObject SPrite_02 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_02");
+		UI2DSprite Sprite_02 = SPrite_02.GetComponent<UI2DSprite> ();
+		
+		Sprite_00.enabled = false;
+		Sprite_01.enabled = true;
+		Sprite_02.enabled = false;
+		
+		PlayerPrefs.SetInt ("Vehicule_0" + Vehicule.currentChar + "_currentSkin" , 1);		
+	}
+	
+	public void Vehicule_Skin_02()
+	{
+		GameObject SPrite_00 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_00");
+		UI2DSprite Sprite_00 = SPrite_00.GetComponent<UI2DSprite> ();
+		
+		GameObject SPrite_01 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_01");
+		UI2DSprite Sprite_01 = SPrite_01.GetComponent<UI2DSprite> ();
+		
+		GameObject SPrite_02 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_02");
+		UI2DSprite Sprite_02 = SPrite_02.GetComponent<UI2DSprite> ();
+		
+		Sprite_00.enabled = false;
+		Sprite_01.enabled = false;
+		Sprite_02.enabled = true;
+		
+		PlayerPrefs.SetInt ("Vehicule_0" + Vehicule.currentChar + "_currentSkin" , 2);		
+	}
+
+	public void  Facebook ()
+	{
+		if( checkPackageAppIsPresent("com.facebook.katana") )
+			Application.OpenURL("fb://page/000000000000000");
+		else
+			Application.OpenURL ("http://www.facebook.com/pages/Example-Game/000000000000000");   
+	}
+	public void   Twitter()
+	{
+		if( checkPackageAppIsPresent("com.twitter.android"))
+			Application.OpenURL ("twitter://user?screen_name=ExampleGame");
+		else
+			Application.OpenURL ("http://twitter.com/ExampleGame/");  
+	}
+
+	bool checkPackageAppIsPresent(string package)
+	{
+		
+		AndroidJavaClass  up = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		AndroidJavaObject ca = up.GetStatic<AndroidJavaObject>("currentActivity");
+		
+		AndroidJavaObject packageManager 	= ca.Call<AndroidJavaObject>("getPackageManager");
+		AndroidJavaObject appList			= packageManager.Call<AndroidJavaObject>("getInstalledPackages",  0);
+		
+		int size =  appList.Call<int>("size");
+		for(int i=0; i<size;i++)
+		{
+			AndroidJavaObject appInfo =  appList.Call<AndroidJavaObject>("get",i);
+			string packageNew =  appInfo.Get<string>("packageName");
+			if(packageNew.CompareTo(package)==0)
+			{
+				return true;
+			}
+		}
+		return false;
+	}
+}
