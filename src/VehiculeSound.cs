@@ -13,11 +13,11 @@ public class VehiculeSound : MonoBehaviour {
 	public int Rebond = 0;
 
 	public int Check = 0;
-	public GroundCollisionSound Coll;
+	public GroundCollision Coll;
 	 
 	// Use this for initialization
 	void Start () {
-		Coll = GameObject.Find("Line001").GetComponent<GroundCollisionSound>();
+		Coll = GameObject.Find("Line001").GetComponent<GroundCollision>();
 	}
 	 void FixedUpdate ()
      {
