@@ -107,8 +107,8 @@ public class GameOverScore : MonoBehaviour {
 	{
 		if (CoinAnim < CoinsDiff) 
 		{ 
-			CoinsScore.text = "+ " + CoinAnim;
 			CoinAnim += Mathf.Clamp(100, 0, CoinsDiff);
+			CoinsScore.text = "+ " + CoinAnim;
 			
 			NGUITools.PlaySound(Coins, 0.65f, 1.0f);
 		}

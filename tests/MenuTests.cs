@@ -79,7 +79,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void FirstLaunchWritesTheDefaultsAndASecondLaunchKeepsTheSave()
 	{
-		UnityHost.Scene(() => Make<SetPrefs>("Prefs"));
+		FirstLaunch();
 
 		Assert.Equal(1, PlayerPrefs.GetInt("FirstLaunch"));
 		Assert.Equal(0, PlayerPrefs.GetInt("coins"));
@@ -95,7 +95,7 @@ public class MenuTests : GameTest
 
 		PlayerPrefs.SetInt("coins", 500);
 		PlayerPrefs.SetInt("Level_03_Lock", 0);
-		UnityHost.Scene(() => Make<SetPrefs>("Prefs"));
+		FirstLaunch();
 
 		Assert.Equal(500, PlayerPrefs.GetInt("coins"));
 		Assert.Equal(0, PlayerPrefs.GetInt("Level_03_Lock"));
@@ -293,7 +293,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void PricesAndUnlockButtonsFollowTheSelection()
 	{
-		UnityHost.Scene(() => Make<SetPrefs>("Prefs"));
+		FirstLaunch();
 		PlayerPrefs.SetInt("coins", 1234);
 		PlayerPrefs.SetInt("CurrLevel", 1);
 		PlayerPrefs.SetInt("CurrChar", 1);
@@ -324,7 +324,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void TheGarageShopShowsVehiclePricesAndItsUnlockButton()
 	{
-		UnityHost.Scene(() => Make<SetPrefs>("Prefs"));
+		FirstLaunch();
 		PlayerPrefs.SetInt("CurrVehicule", 1);
 		Menu();
 		UnityHost.Scene(() =>
@@ -348,7 +348,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void UnlockingTakesThePriceWhenTheCoinsCoverIt()
 	{
-		UnityHost.Scene(() => Make<SetPrefs>("Prefs"));
+		FirstLaunch();
 		PlayerPrefs.SetInt("coins", 80000);
 		PlayerPrefs.SetInt("CurrVehicule", 1);
 		PlayerPrefs.SetInt("CurrChar", 1);
@@ -376,7 +376,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void FreeAndComingSoonItemsAreUnlockedOrAnnounced()
 	{
-		UnityHost.Scene(() => Make<SetPrefs>("Prefs"));
+		FirstLaunch();
 		PlayerPrefs.SetInt("CurrVehicule", 2);
 		PlayerPrefs.SetInt("CurrLevel", 2);
 		PlayerPrefs.SetInt("Vehicule_02_Lock", 1);
@@ -455,7 +455,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void PlaySavesTheChoiceAfterTheFadeAndPlayRealLoadsTheRun()
 	{
-		UnityHost.Scene(() => Make<SetPrefs>("Prefs"));
+		FirstLaunch();
 		PlayerPrefs.SetInt("CurrChar", 0);
 		PlayerPrefs.SetInt("CurrVehicule", 2);
 		PlayerPrefs.SetInt("CurrLevel", 1);
@@ -480,7 +480,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void PlayAndTheGarageAskToUnlockALockedItem()
 	{
-		UnityHost.Scene(() => Make<SetPrefs>("Prefs"));
+		FirstLaunch();
 		PlayerPrefs.SetInt("CurrVehicule", 1);
 		Menu();
 		loader.Play();
@@ -498,7 +498,7 @@ public class MenuTests : GameTest
 	[Fact]
 	public void AnUnlockedVehicleOpensItsGarage()
 	{
-		UnityHost.Scene(() => Make<SetPrefs>("Prefs"));
+		FirstLaunch();
 		PlayerPrefs.SetInt("CurrVehicule", 2);
 		PlayerPrefs.SetInt("coins", 42);
 		Menu();
