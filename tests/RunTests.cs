@@ -186,12 +186,17 @@ public class RunTests : GameTest
 	[Fact]
 	public void TheForksFollowTheSuspensionsAndTheFollowerThePlayer()
 	{
-		Transform fork = null, backFork = null, modFork = null, aimedFork = null, follower = null;
+		Transform fork = null, partFork = null, backFork = null, modFork = null, aimedFork = null, follower = null;
 		GameObject velo = Run(0, v =>
 		{
 			BikeControl bike = v.GetComponent<BikeControl>();
 			bike.Fork = fork = Make("Fork", "Untagged", v.transform).transform;
 			fork.localPosition = new Vector3(1, 0.5f, 0);
+			BikeFork part = Make<BikeFork>("PartFork", "Untagged", v.transform);
+			part.fork = part.gameObject;
+			part.suspension = GameObject.Find("ForwardSuspension");
+			partFork = part.transform;
+			partFork.localPosition = new Vector3(1, -0.5f, 0);
 			bike.backFork = backFork = Make("BackFork", "Untagged", v.transform).transform;
 			GameObject back = GameObject.Find("BackSuspension");
 			BikeBackForkMod mod = Make<BikeBackForkMod>("ModFork", "Untagged", v.transform);
@@ -211,6 +216,7 @@ public class RunTests : GameTest
 		UnityHost.Frame(2);
 
 		Assert.Equal(0.8f, fork.localPosition.y, 4);
+		Assert.Equal(-0.2f, partFork.localPosition.y, 4);
 		Assert.Equal(modFork.rotation.eulerAngles.x, backFork.rotation.eulerAngles.x, 3);
 		Assert.Equal(modFork.rotation.eulerAngles.y, backFork.rotation.eulerAngles.y, 3);
 		Vector3 toSuspension = (GameObject.Find("BackSuspension").transform.position - aimedFork.position).normalized;
@@ -240,7 +246,10 @@ public class RunTests : GameTest
 		Assert.Equal(0, input.Middle);
 
 		GameObject pickup = Pickup("Fart");
+		fart.barDisplay = 0.75f;
 		velo.SendMessage("OnTriggerEnter", pickup.collider);
+		Assert.Equal(1.25f, fart.barDisplay);
+		UnityHost.Frame();
 		Assert.Equal(1, fart.barDisplay);
 		Assert.False(pickup.renderer.enabled);
 		Assert.False(pickup.collider.enabled);

@@ -29,10 +29,6 @@ namespace UnityEngine
 			this.z = z;
 		}
 
-		public Vector3(float x, float y) : this(x, y, 0)
-		{
-		}
-
 		internal Vector3(Num.Vector3 v) : this(v.X, v.Y, v.Z)
 		{
 		}
@@ -55,16 +51,10 @@ namespace UnityEngine
 		public static Vector3 operator /(Vector3 a, float d) { return new Vector3(a.N / d); }
 
 		public static Vector3 Scale(Vector3 a, Vector3 b) { return new Vector3(a.N * b.N); }
-		public static Vector3 Cross(Vector3 a, Vector3 b) { return new Vector3(Num.Vector3.Cross(a.N, b.N)); }
 
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t)
 		{
 			return new Vector3(Num.Vector3.Lerp(a.N, b.N, Mathf.Clamp(t, 0, 1)));
-		}
-
-		public override string ToString()
-		{
-			return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z);
 		}
 	}
 
@@ -226,10 +216,5 @@ namespace UnityEngine
 		public static Color red { get { return new Color(1, 0, 0); } }
 		public static Color yellow { get { return new Color(1, 0.92f, 0.016f); } }
 		public static Color green { get { return new Color(0, 1, 0); } }
-
-		public override string ToString()
-		{
-			return string.Format("RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
-		}
 	}
 }

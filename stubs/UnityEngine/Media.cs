@@ -10,9 +10,6 @@ namespace UnityEngine
 
 	public class Texture2D : Texture
 	{
-		public Texture2D(int width, int height)
-		{
-		}
 	}
 
 	public class Material : Object

@@ -128,11 +128,7 @@ namespace UnityEngine
 		internal bool fixedStep;
 	}
 
-	public class YieldInstruction
-	{
-	}
-
-	public sealed class WaitForSeconds : YieldInstruction
+	public sealed class WaitForSeconds
 	{
 		internal readonly float seconds;
 
@@ -142,7 +138,7 @@ namespace UnityEngine
 		}
 	}
 
-	public sealed class WaitForFixedUpdate : YieldInstruction
+	public sealed class WaitForFixedUpdate
 	{
 	}
 
@@ -161,11 +157,6 @@ namespace UnityEngine
 	internal static class Messages
 	{
 		static readonly Dictionary<string, System.Reflection.MethodInfo> cache = new Dictionary<string, System.Reflection.MethodInfo>();
-
-		internal static bool Has(MonoBehaviour target, string message)
-		{
-			return Find(target.GetType(), message) != null;
-		}
 
 		internal static void Send(MonoBehaviour target, string message, object value)
 		{

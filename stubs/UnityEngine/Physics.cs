@@ -33,14 +33,9 @@ namespace UnityEngine
 				velocity = velocity + (mode == ForceMode.Impulse ? f / mass : f);
 		}
 
-		public void AddTorque(Vector3 t, ForceMode mode = ForceMode.Force)
+		public void AddTorque(Vector3 t)
 		{
-			if (mode == ForceMode.Force)
-				torque = torque + t / mass;
-			else if (mode == ForceMode.Acceleration)
-				torque = torque + t;
-			else
-				angularVelocity = angularVelocity + (mode == ForceMode.Impulse ? t / mass : t);
+			torque = torque + t / mass;
 		}
 
 		internal void Step(float dt)
