@@ -120,31 +120,27 @@ namespace UnityEngine
 		}
 
 		/// <summary>Takes the pending tap when it falls inside the rectangle.</summary>
-		static bool Hit(Rect position)
+		static Vector2? Take(Rect position)
 		{
-			if (tap == null || !position.Contains(tap.Value))
-				return false;
-			return true;
+			Vector2? hit = tap;
+			if (hit == null || !position.Contains(hit.Value))
+				return null;
+			tap = null;
+			return hit;
 		}
 
 		public static bool Button(Rect position, string text)
 		{
 			Show(text);
-			bool hit = Hit(position);
-			if (hit)
-				tap = null;
-			return hit;
+			return Take(position) != null;
 		}
 
 		public static int Toolbar(Rect position, int selected, string[] texts)
 		{
 			foreach (string t in texts)
 				Show(t);
-			if (!Hit(position))
-				return selected;
-			int index = (int)((tap.Value.x - position.x) / (position.width / texts.Length));
-			tap = null;
-			return index;
+			Vector2? hit = Take(position);
+			return hit == null ? selected : (int)((hit.Value.x - position.x) / (position.width / texts.Length));
 		}
 
 		public static void Box(Rect position, string text)
@@ -159,11 +155,8 @@ namespace UnityEngine
 
 		public static float HorizontalSlider(Rect position, float value, float leftValue, float rightValue)
 		{
-			if (!Hit(position))
-				return value;
-			float t = (tap.Value.x - position.x) / position.width;
-			tap = null;
-			return leftValue + t * (rightValue - leftValue);
+			Vector2? hit = Take(position);
+			return hit == null ? value : leftValue + (hit.Value.x - position.x) / position.width * (rightValue - leftValue);
 		}
 
 		public static void DrawTexture(Rect position, Texture image)
