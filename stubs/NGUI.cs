@@ -9,7 +9,10 @@ public class UILabel : MonoBehaviour
 
 public class UISlider : MonoBehaviour
 {
-	public float value;
+	float current;
+
+	/// <summary>Kept within 0 to 1, as NGUI does.</summary>
+	public float value { get { return current; } set { current = Mathf.Clamp(value, 0, 1); } }
 }
 
 public class UIToggle : MonoBehaviour

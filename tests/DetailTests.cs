@@ -173,22 +173,34 @@ public class DetailTests : GameTest
 	public void GroupsAreOnOnlyWhileInsideAndPassedPickupsGo()
 	{
 		GameObject group = null, child = null;
+		CFX3_AutoStopLoopedEffect effect = null;
 		UnityHost.Scene(() =>
 		{
 			Make<Camera>("Main Camera");
 			group = Make("Group", "Perfs");
 			group.AddComponent<Collider>();
 			child = Make("Tree", "Untagged", group.transform);
+			effect = Make<CFX3_AutoStopLoopedEffect>("Effect", "Untagged", group.transform);
+			effect.effectDuration = 1;
 			Make<Performance>("Performance");
 		});
 		UnityHost.Frame();
 		GameObject culling = GameObject.Find("Performance");
 		Assert.False(child.activeSelf);
 
-		culling.SendMessage("OnTriggerEnter", group.collider);
-		Assert.True(child.activeSelf);
-		culling.SendMessage("OnTriggerExit", group.collider);
-		Assert.False(child.activeSelf);
+		// Each entry switches the group on again, and its effect runs its full duration again.
+		for (int entry = 0; entry < 2; entry++)
+		{
+			culling.SendMessage("OnTriggerEnter", group.collider);
+			Assert.True(child.activeSelf);
+			effect.particleSystem.Play();
+			UnityHost.Seconds(0.9f);
+			Assert.True(effect.particleSystem.isPlaying);
+			UnityHost.Seconds(0.2f);
+			Assert.False(effect.particleSystem.isPlaying);
+			culling.SendMessage("OnTriggerExit", group.collider);
+			Assert.False(child.activeSelf);
+		}
 
 		GameObject coin = Pickup("Coin200");
 		culling.SendMessage("OnTriggerExit", coin.collider);

@@ -304,6 +304,7 @@ public class RunTests : GameTest
 		Assert.False(velo.GetComponent<BikeControl>().enabled);
 		Assert.Equal(100, GameObject.Find("Forward").transform.localPosition.x);
 		UnityHost.Seconds(4.9f);
+		Assert.Equal(0, Find<UISlider>("EssenceBar").value);
 		Assert.DoesNotContain("GameOver", UnityHost.LevelsLoaded);
 		UnityHost.Seconds(0.2f);
 		Assert.Contains("GameOver", UnityHost.LevelsLoaded);

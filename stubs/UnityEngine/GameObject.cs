@@ -36,7 +36,7 @@ namespace UnityEngine
 			bool was = activeInHierarchy;
 			isActive = value;
 			if (!was && activeInHierarchy)
-				UnityHost.Wake(this);
+				UnityHost.Wake(this, true);
 		}
 
 		public T AddComponent<T>() where T : Component
@@ -52,7 +52,7 @@ namespace UnityEngine
 			Component c = (Component)Activator.CreateInstance(type, true);
 			Attach(c);
 			if (activeInHierarchy)
-				UnityHost.Wake(this);
+				UnityHost.Wake(this, false);
 			return c;
 		}
 

@@ -29,7 +29,7 @@ namespace UnityEngine
 				position = p;
 				rotation = r;
 				if (!wasActive && gameObject.activeInHierarchy)
-					UnityHost.Wake(gameObject);
+					UnityHost.Wake(gameObject, true);
 			}
 		}
 

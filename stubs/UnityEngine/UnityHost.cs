@@ -138,7 +138,7 @@ namespace UnityEngine
 			}
 			foreach (GameObject go in made)
 				if (go.activeInHierarchy)
-					Wake(go);
+					Wake(go, false);
 		}
 
 		/// <summary>Runs frames: Start, FixedUpdate, Update, coroutines, LateUpdate, OnGUI.</summary>
@@ -218,24 +218,28 @@ namespace UnityEngine
 				building.Add(go);
 		}
 
-		/// <summary>Awake, then OnEnable, for the behaviours of an object and its active children.</summary>
-		internal static void Wake(GameObject go)
+		/// <summary>Awake once, then OnEnable, for the behaviours of an object and its active children;
+		/// on re-activation (again) OnEnable is sent to those already awake too.</summary>
+		internal static void Wake(GameObject go, bool again)
 		{
 			if (building != null)
 				return;
 			foreach (Component c in go.Components)
 			{
 				MonoBehaviour mb = c as MonoBehaviour;
-				if (mb == null || mb.awoken || mb.destroyed || !go.activeInHierarchy)
+				if (mb == null || (mb.awoken && !again) || mb.destroyed || !go.activeInHierarchy)
 					continue;
-				mb.awoken = true;
-				Messages.Send(mb, "Awake", null);
+				if (!mb.awoken)
+				{
+					mb.awoken = true;
+					Messages.Send(mb, "Awake", null);
+				}
 				if (mb.enabled && !mb.destroyed && go.activeInHierarchy)
 					Messages.Send(mb, "OnEnable", null);
 			}
 			foreach (Transform child in go.transform)
 				if (child.gameObject.activeInHierarchy)
-					Wake(child.gameObject);
+					Wake(child.gameObject, again);
 		}
 
 		internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
