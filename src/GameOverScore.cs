@@ -107,7 +107,7 @@ public class GameOverScore : MonoBehaviour {
 	{
 		if (CoinAnim < CoinsDiff) 
 		{ 
-			CoinAnim += Mathf.Clamp(100, 0, CoinsDiff);
+			CoinAnim += Mathf.Clamp(100, 0, CoinsDiff - CoinAnim);
 			CoinsScore.text = "+ " + CoinAnim;
 			
 			NGUITools.PlaySound(Coins, 0.65f, 1.0f);

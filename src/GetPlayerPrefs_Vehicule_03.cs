@@ -58,7 +58,7 @@ public class GetPlayerPrefs_Vehicule_03 : MonoBehaviour
 			myTextAccObj.text = "Level 13/15\n200000" ;
 		       }	
 				if(Target == 14) {
-			myTextAccObj.text = "Level 14/15\n2100000" ;
+			myTextAccObj.text = "Level 14/15\n210000" ;
 		       }	
 				if(Target == 15) {
 			// The top level has no next step, so no cost line is shown.
@@ -107,7 +107,7 @@ public class GetPlayerPrefs_Vehicule_03 : MonoBehaviour
 			myTextSpeObj.text = "Level 13/15\n200000" ;
 		       }	
 				if(Target1 == 14) {
-			myTextSpeObj.text = "Level 14/15\n2100000" ;
+			myTextSpeObj.text = "Level 14/15\n210000" ;
 		       }	
 				if(Target1 == 15) {
 			myTextSpeObj.text = "Level 15/15" ;

@@ -57,7 +57,7 @@ public class GetPlayerPrefs_Vehicule_04 : MonoBehaviour
 			myTextAccObj.text = "Level 13/15\n200000" ;
 		       }	
 				if(Target == 14) {
-			myTextAccObj.text = "Level 14/15\n2100000" ;
+			myTextAccObj.text = "Level 14/15\n210000" ;
 		       }	
 				// No cost line at the maximum, since there is nothing left to buy.
 				if(Target == 15) {
@@ -106,7 +106,7 @@ public class GetPlayerPrefs_Vehicule_04 : MonoBehaviour
 			myTextSpeObj.text = "Level 13/15\n200000" ;
 		       }	
 				if(Target1 == 14) {
-			myTextSpeObj.text = "Level 14/15\n2100000" ;
+			myTextSpeObj.text = "Level 14/15\n210000" ;
 		       }	
 				if(Target1 == 15) {
 			myTextSpeObj.text = "Level 15/15" ;

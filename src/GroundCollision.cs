@@ -26,6 +26,7 @@ public class GroundCollision : MonoBehaviour
 	{
 		if (other.tag == "Sol") {
 			this.check = 0;
+			this.StopAllCoroutines();
             this.StartCoroutine(this.CheckCor());
 		}
 	}

@@ -818,6 +818,7 @@ public class Loader : MonoBehaviour {
 		{
 			AndroidJavaObject appInfo =  appList.Call<AndroidJavaObject>("get",i);
 			string packageNew =  appInfo.Get<string>("packageName");
+			appInfo.Dispose();
 			if(packageNew.CompareTo(package)==0)
 			{
 				return true;

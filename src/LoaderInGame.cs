@@ -133,7 +133,7 @@ public class LoaderInGame : MonoBehaviour {
 	   
 	   AudioSource MusicBack = PlayMusic.GetComponent<AudioSource>();
 	   
-	   AudioSource Back = GameObject.Find ("Level").GetComponent<AudioSource>();
+	   AudioSource Back = GameObject.Find ("Level") != null ? GameObject.Find ("Level").GetComponent<AudioSource>() : null;
 		
 		
 	 // Checked means music off; "SoundMusic" is stored for muteMusic to reapply.

@@ -77,7 +77,7 @@ public class PersonnagesSelection : MonoBehaviour
 				president.position = Vector3.Lerp(president.position, Peronnage01.position, Time.deltaTime * 20);
 			}
 			else if(i == currentPresidentPlusOneIndex){
-				president.position = Vector3.Lerp(president.position, Peronnage02.position, Time.deltaTime * 6);
+				president.position = Vector3.Lerp(president.position, Peronnage02.position, Time.deltaTime * 20);
 			}
 			
 			PlayerPrefs.SetInt("CurrChar", currentChar);

@@ -29,12 +29,13 @@ public class SystemePieces : MonoBehaviour
 		
 		//Is The Thing That Hit Your BoxCollider a Coin?
     
-		//Adding 100 Points
+		//Adding the coin's 100, 200 or 500 Points
         int curScore = PlayerPrefs.GetInt(SCORE_KEY);
+        int gain = other.tag == "Coin500" ? 500 : other.tag == "Coin200" ? 200 : 100;
         
         ScoreSprite = 1;
         
-        PlayerPrefs.SetInt(SCORE_KEY, curScore + 100);
+        PlayerPrefs.SetInt(SCORE_KEY, curScore + gain);
         Money.text = PlayerPrefs.GetInt(SCORE_KEY).ToString();
       
         StartCoroutine (PiecesCor()); 

@@ -58,7 +58,7 @@ public class SystemePower : MonoBehaviour
     speed *= -1;
     } 
     
-    else if(barDisplay <= 0.02f && barDisplay >= 0.01f)
+    else if(barDisplay <= 0.02f && barDisplay - speed * Time.deltaTime >= 0.01f)
     {    
     barDisplay = 0.0f;
     Forward.transform.localPosition = new Vector3(100.0f, -0.82f, 0.066f);

@@ -197,7 +197,7 @@ public class Vehicule_00_Upgrade : MonoBehaviour {
 			VehiculeE.speed = 0.017f;
 		}
 		if (vehicule_essence == 5) {
-			VehiculeE.speed = 0.015f;
+			VehiculeE.speed = 0.016f;
 		}
 		if (vehicule_essence == 6) {
 			VehiculeE.speed = 0.015f;

@@ -645,6 +645,12 @@ public class MenuTests : GameTest
 		Assert.Same(levelMusic, level.clip);
 		Assert.False(level.mute);
 		Assert.Equal(0.15f, level.volume);
+
+		Object.Destroy(level.gameObject);
+		Find<UIToggle>("Music - Mute").value = true;
+		Find<LoaderInGame>("LoaderInGame").MusicMute();
+		Assert.Equal(0, PlayerPrefs.GetInt("SoundMusic"));
+		Assert.True(music.mute);
 	}
 
 	[Fact]

@@ -117,6 +117,18 @@ public class RunTests : GameTest
 		UnityHost.Frame();
 		Assert.Equal("Level 3/15\n8000", Text("Level_Acceleration"));
 		Assert.Equal("Level 1/4\n2000", Text("Level_Fart"));
+
+		for (int v = 3; v <= 4; v++)
+		{
+			Application.LoadLevel("GarageVehicule_0" + v);
+			PlayerPrefs.SetInt("Vehicule_0" + v + "_Acc", 14);
+			PlayerPrefs.SetInt("Vehicule_0" + v + "_Speed", 14);
+			Gauges();
+			UnityHost.Scene(() => Make("Gauges").AddComponent(System.Type.GetType("GetPlayerPrefs_Vehicule_0" + v + ", Assembly-CSharp")));
+			UnityHost.Frame();
+			Assert.Equal("Level 14/15\n210000", Text("Level_Acceleration"));
+			Assert.Equal("Level 14/15\n210000", Text("Level_Speed"));
+		}
 	}
 
 	[Fact]
@@ -135,7 +147,7 @@ public class RunTests : GameTest
 		Assert.Equal(18, bike.torque);
 		Assert.Equal(2, bike.physics.maxAngularVelocity);
 		Assert.Equal(0.15f, velo.GetComponent<BikeParts>().backWheel.tenacity);
-		Assert.Equal(-0.015f, velo.GetComponent<SystemePower>().speed);
+		Assert.Equal(-0.016f, velo.GetComponent<SystemePower>().speed);
 		Assert.Equal(0.5f, velo.GetComponent<SystemeFart>().speed);
 	}
 
@@ -323,18 +335,23 @@ public class RunTests : GameTest
 		Assert.Empty(UnityHost.LevelsLoaded);
 		Assert.True(velo.GetComponent<V2DInputController>().enabled);
 		Assert.Equal(1.24f, GameObject.Find("Forward").transform.localPosition.x);
+
+		power.speed = -1;
+		power.barDisplay = 0.025f;
+		UnityHost.Frame();
+		Assert.False(velo.GetComponent<V2DInputController>().enabled);
 	}
 
 	[Fact]
-	public void ACoinAddsAHundredSavedAndShown()
+	public void ACoinAddsItsValueSavedAndShown()
 	{
 		GameObject velo = Run();
 		SystemePieces pieces = velo.GetComponent<SystemePieces>();
 		GameObject coin = Pickup("Coin500");
 		velo.SendMessage("OnTriggerEnter", coin.collider);
 
-		Assert.Equal(100, PlayerPrefs.GetInt("coins"));
-		Assert.Equal("100", Text("CoinLabel"));
+		Assert.Equal(500, PlayerPrefs.GetInt("coins"));
+		Assert.Equal("500", Text("CoinLabel"));
 		Assert.False(coin.renderer.enabled);
 		Assert.False(coin.collider.enabled);
 		Assert.True(coin.GetComponentsInChildren<ParticleSystem>()[0].isPlaying);
@@ -342,8 +359,10 @@ public class RunTests : GameTest
 		UnityHost.Seconds(1.1f);
 		Assert.Equal(0, pieces.ScoreSprite);
 
+		velo.SendMessage("OnTriggerEnter", Pickup("Coin100").collider);
+		velo.SendMessage("OnTriggerEnter", Pickup("Coin200").collider);
 		velo.SendMessage("OnTriggerEnter", Pickup("Fart").collider);
-		Assert.Equal(100, PlayerPrefs.GetInt("coins"));
+		Assert.Equal(800, PlayerPrefs.GetInt("coins"));
 	}
 
 	[Fact]
@@ -546,7 +565,7 @@ public class RunTests : GameTest
 		velo.transform.position = velo.transform.position + new Vector3(15, 0, 0);
 		UnityHost.Frame();
 		PlayerPrefs.SetInt("OldCoins", 200);
-		PlayerPrefs.SetInt("coins", 500);
+		PlayerPrefs.SetInt("coins", 450);
 		GameOver();
 
 		Assert.Equal(30, PlayerPrefs.GetInt("Level_00_BestScore_Vehicule_00"));
@@ -561,7 +580,7 @@ public class RunTests : GameTest
 		UnityHost.Frame();
 		Assert.Equal("+ 200", Text("CoinsScore"));
 		UnityHost.Frame(5);
-		Assert.Equal("+ 300", Text("CoinsScore"));
+		Assert.Equal("+ 250", Text("CoinsScore"));
 	}
 
 	[Fact]

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public class AndroidJavaObject
+	public class AndroidJavaObject : System.IDisposable
 	{
 		readonly object value;
 
@@ -34,6 +34,11 @@ namespace UnityEngine
 		public T Get<T>(string fieldName)
 		{
 			return (T)value;
+		}
+
+		/// <summary>Frees the Java reference; the stand-in holds none.</summary>
+		public void Dispose()
+		{
 		}
 	}
 

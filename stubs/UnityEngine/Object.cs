@@ -117,6 +117,11 @@ namespace UnityEngine
 		{
 			return UnityHost.StartCoroutine(this, routine);
 		}
+
+		public void StopAllCoroutines()
+		{
+			UnityHost.StopCoroutines(this);
+		}
 	}
 
 	public sealed class Coroutine

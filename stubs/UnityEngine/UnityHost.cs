@@ -250,6 +250,11 @@ namespace UnityEngine
 			return c;
 		}
 
+		internal static void StopCoroutines(MonoBehaviour owner)
+		{
+			coroutines.RemoveAll(c => c.owner == owner);
+		}
+
 		static void Advance(Coroutine c)
 		{
 			if (!c.routine.MoveNext())
