@@ -6,6 +6,6 @@ public class CoursesSelection : MonoBehaviour {
 
 	void Start() {
 
-		currentChar = 0 + PlayerPrefs.GetInt ("CurrLevel");
+		currentChar = PlayerPrefs.GetInt ("CurrLevel");
 	}
 }

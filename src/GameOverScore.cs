@@ -51,7 +51,7 @@ public class GameOverScore : MonoBehaviour {
 		Level = GameObject.Find("Level").GetComponent<Transform>();
 		Vehicule = GameObject.Find("Velo").GetComponent<Transform>();
 		BestScore = Vehicule.GetComponent<SystemeMetrique>();
-		bestScoreEnd = int.Parse(BestScore.bestScore.ToString());
+		bestScoreEnd = BestScore.bestScore;
 		
 		CoinsDiff = PlayerPrefs.GetInt("coins") - PlayerPrefs.GetInt("OldCoins");
 

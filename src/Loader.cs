@@ -320,12 +320,12 @@ public class Loader : MonoBehaviour {
 		int Coins = PlayerPrefs.GetInt ("coins");
 		GameObject Vehicle = GameObject.Find("Vehicule Price");
 		UILabel Veh = Vehicle.GetComponent<UILabel>();
-		if(Veh.text.ToString()!="Coming Soon" && Veh.text.ToString()!="Free")
+		if(Veh.text!="Coming Soon" && Veh.text!="Free")
 		{
-			if(Coins>=System.Convert.ToInt32(Veh.text.ToString()))
+			if(Coins>=System.Convert.ToInt32(Veh.text))
 			{
 				PlayerPrefs.SetInt ("Vehicule_0" + Vehicule.currentChar + "_Lock", 0);
-				PlayerPrefs.SetInt ("coins", Coins-System.Convert.ToInt32(Veh.text.ToString()));
+				PlayerPrefs.SetInt ("coins", Coins-System.Convert.ToInt32(Veh.text));
 				Application.LoadLevelAdditive("PopUp_Buy");
 			}
 			else
@@ -333,7 +333,7 @@ public class Loader : MonoBehaviour {
 				Application.LoadLevelAdditive("PopUp_Need");
 			}
 		}
-		else if(Veh.text.ToString()=="Free")
+		else if(Veh.text=="Free")
 		{
 			PlayerPrefs.SetInt ("Vehicule_0" + Vehicule.currentChar + "_Lock", 0);
 			Application.LoadLevelAdditive("PopUp_Buy");
@@ -351,12 +351,12 @@ public class Loader : MonoBehaviour {
 		PersonnagesSelection currentChar = Perso.GetComponent<PersonnagesSelection>();
 		GameObject Price = GameObject.Find("Perso Price");
 		UILabel Perso_Price = Price.GetComponent<UILabel>();
-		if(Perso_Price.text.ToString()!="Coming Soon" && Perso_Price.text.ToString()!="Free")
+		if(Perso_Price.text!="Coming Soon" && Perso_Price.text!="Free")
 		{
-			if(Coins>=System.Convert.ToInt32(Perso_Price.text.ToString()))
+			if(Coins>=System.Convert.ToInt32(Perso_Price.text))
 			{
 				PlayerPrefs.SetInt ("Perso_0" + currentChar.currentChar + "_Lock", 0);
-				PlayerPrefs.SetInt ("coins", Coins-System.Convert.ToInt32(Perso_Price.text.ToString()));
+				PlayerPrefs.SetInt ("coins", Coins-System.Convert.ToInt32(Perso_Price.text));
 				Application.LoadLevelAdditive("PopUp_Buy");
 			}
 			else
@@ -378,12 +378,12 @@ public class Loader : MonoBehaviour {
 		CoursesSelection currentChar = Level.GetComponent<CoursesSelection>();
 		GameObject Price = GameObject.Find("Level Price");
 		UILabel Level_Price = Price.GetComponent<UILabel>();
-		if(Level_Price.text.ToString()!="Coming Soon" &&  Level_Price.text.ToString()!="Free")
+		if(Level_Price.text!="Coming Soon" &&  Level_Price.text!="Free")
 		{
-			if(Coins>=System.Convert.ToInt32(Level_Price.text.ToString()))
+			if(Coins>=System.Convert.ToInt32(Level_Price.text))
 			{
 				PlayerPrefs.SetInt ("Level_0" + currentChar.currentChar + "_Lock", 0);
-				PlayerPrefs.SetInt ("coins", Coins-System.Convert.ToInt32(Level_Price.text.ToString()));
+				PlayerPrefs.SetInt ("coins", Coins-System.Convert.ToInt32(Level_Price.text));
 				Application.LoadLevelAdditive("PopUp_Buy");
 			}
 			else
@@ -391,11 +391,11 @@ public class Loader : MonoBehaviour {
 				Application.LoadLevelAdditive("PopUp_Need");
 			}
 		}
-		else if(Level_Price.text.ToString()=="Coming Soon")
+		else if(Level_Price.text=="Coming Soon")
 		{
 			Application.LoadLevelAdditive("PopUp_Coming");
 		} 
-		else if (Level_Price.text.ToString ()== "Free") 
+		else if (Level_Price.text== "Free") 
 		{
 			PlayerPrefs.SetInt ("Level_0" + currentChar.currentChar + "_Lock", 0);
 			Application.LoadLevelAdditive("PopUp_Buy");

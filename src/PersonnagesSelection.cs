@@ -41,7 +41,7 @@ public class PersonnagesSelection : MonoBehaviour
 		PersonnageEnable_04 = GameObject.Find("PersonnageIcone_04").GetComponent<Transform>();
 
 
-		currentChar = 0 + PlayerPrefs.GetInt("CurrChar");
+		currentChar = PlayerPrefs.GetInt("CurrChar");
 		chars  = new GameObject[charsPrefabs.Length];
 		int i = 0;
 		foreach (var item in charsPrefabs) {

@@ -59,8 +59,7 @@ IEnumerator FartCor ()
         if (other.tag == "Fart"){ 
         StartCoroutine (FartCor()); 
         barDisplay = barDisplay + 0.5f;   
-        Component[] particules;          
-				particules = other.gameObject.GetComponentsInChildren<ParticleSystem>();    
+        ParticleSystem[] particules = other.gameObject.GetComponentsInChildren<ParticleSystem>();    
 				foreach (ParticleSystem p in particules)    
 				{        
 				p.Play(true);    

@@ -40,8 +40,7 @@ public class SystemePieces : MonoBehaviour
       
         StartCoroutine (PiecesCor()); 
         
-        Component[] particules;          
-		particules = other.gameObject.GetComponentsInChildren<ParticleSystem>();    
+        ParticleSystem[] particules = other.gameObject.GetComponentsInChildren<ParticleSystem>();    
 		foreach (ParticleSystem p in particules)    
 		{        
 		p.Play(true);    

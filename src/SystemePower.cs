@@ -134,8 +134,7 @@ IEnumerator PowerCor ()
         if (other.tag == "Power"){ 
         StartCoroutine (PowerCor());
         barDisplay = 1f;   
-        Component[] particules;          
-				particules = other.gameObject.GetComponentsInChildren<ParticleSystem>();    
+        ParticleSystem[] particules = other.gameObject.GetComponentsInChildren<ParticleSystem>();    
 				foreach (ParticleSystem p in particules)    
 				{        
 				p.Play(true);    

@@ -10,7 +10,7 @@ public class Titre : MonoBehaviour {
 		
 		FondGO = GameObject.Find ("Titre");
 		
-		Trsp =  FondGO.GetComponent("UI2DSprite") as UI2DSprite;
+		Trsp =  FondGO.GetComponent<UI2DSprite>();
 		
 		Trsp.alpha = 0;
 		

@@ -26,7 +26,7 @@ public class VehiculeSelection : MonoBehaviour {
 		VehiculeEnable_03 = GameObject.Find ("VehiculeIcone_03").GetComponent<Transform> ();
 		VehiculeEnable_04 = GameObject.Find ("VehiculeIcone_04").GetComponent<Transform> ();
 
-		currentChar = 0 + PlayerPrefs.GetInt ("CurrVehicule");
+		currentChar = PlayerPrefs.GetInt ("CurrVehicule");
 
 		chars = new GameObject[charsPrefabs.Length];
 		int i = 0;

@@ -83,15 +83,6 @@ namespace UnityEngine
 			return null;
 		}
 
-		public Component GetComponent(string type)
-		{
-			foreach (Component c in components)
-				for (Type t = c.GetType(); t != null; t = t.BaseType)
-					if (t.Name == type)
-						return c;
-			return null;
-		}
-
 		/// <summary>The T components of this object and of its active children, depth first.</summary>
 		public T[] GetComponentsInChildren<T>() where T : Component
 		{
