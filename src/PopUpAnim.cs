@@ -32,9 +32,8 @@ public class PopUpAnim : MonoBehaviour {
 			
 			 Trsp.alpha = Trsp.alpha + 0.075f;
 
-			  // The clamp always yields 0.05. Starting at 0.01, the scale passes 0.3175 on the
-			  // seventh frame and is snapped there.
-			  FondGO.transform.localScale += new Vector3(Mathf.Clamp(0.05f, 0.01f ,0.3175f), Mathf.Clamp(0.05f, 0.01f ,0.3175f), Mathf.Clamp(0.05f, 0.01f ,0.3175f));
+			  // Starting at 0.01, the scale passes 0.3175 on the seventh frame and is snapped there.
+			  FondGO.transform.localScale += new Vector3(0.05f, 0.05f, 0.05f);
 			
 			if (FondGO.transform.localScale.x >= 0.3175f) {
 				

@@ -22,9 +22,9 @@ public class Titre : MonoBehaviour {
 		Trsp.alpha = Trsp.alpha + 0.075f;
 
 		
-		// The clamp always gives 0.005. From 0.0001, the scale passes 0.06 on the twelfth frame,
-		// with alpha at 0.9. Both then snap, and re-snap every later frame.
-		FondGO.transform.localScale += new Vector3(Mathf.Clamp(0.005f, 0.0001f ,0.06f), Mathf.Clamp(0.005f, 0.0001f ,0.06f), Mathf.Clamp(0.005f, 0.0001f ,0.06f));
+		// From 0.0001, the scale passes 0.06 on the twelfth frame, with alpha at 0.9. Both then
+		// snap, and re-snap every later frame.
+		FondGO.transform.localScale += new Vector3(0.005f, 0.005f, 0.005f);
 		
 		if (FondGO.transform.localScale.x >= 0.06f) {
 			

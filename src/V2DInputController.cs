@@ -122,15 +122,14 @@ public class V2DInputController : MonoBehaviour
 			vehicle.SetTorque(1);
 			if (CurrVehicule == 0 || CurrVehicule == 2)
 			{
-				// A clamp with equal bounds returns that constant. Throttle raises pitch by 0.02
-				// per step, so 50 steps add 1.0.
-				Sound.pitch += Mathf.Clamp(0.02f,0.02f,0.02f);
-				Sound.panLevel += Mathf.Clamp(-0.02f,-0.02f,-0.02f);
+				// Throttle raises pitch by 0.02 per step, so 50 steps add 1.0.
+				Sound.pitch += 0.02f;
+				Sound.panLevel -= 0.02f;
 			}
 			if (CurrVehicule == 1)
 			{
-				Sound.pitch += Mathf.Clamp(0.007f,0.007f,0.007f);
-				Sound.panLevel += Mathf.Clamp(-0.007f,-0.007f,-0.007f);
+				Sound.pitch += 0.007f;
+				Sound.panLevel -= 0.007f;
 			}
 		}
 		if (Left == 1 && Right == 0)
@@ -140,13 +139,13 @@ public class V2DInputController : MonoBehaviour
 			vehicle.SetTorque(-0.2f);
 			if (CurrVehicule == 0 || CurrVehicule == 2)
 			{
-				Sound.pitch += Mathf.Clamp(0.001f,0.001f,0.001f);
-				Sound.panLevel += Mathf.Clamp(-0.001f,-0.001f,-0.001f);
+				Sound.pitch += 0.001f;
+				Sound.panLevel -= 0.001f;
 			}
 			if (CurrVehicule == 1)
 			{
-				Sound.pitch += Mathf.Clamp(0.004f,0.004f,0.004f);
-				Sound.panLevel += Mathf.Clamp(-0.004f,-0.004f,-0.004f);
+				Sound.pitch += 0.004f;
+				Sound.panLevel -= 0.004f;
 			}
 		}
 		if(Left == 1 && Right == 1)
@@ -162,13 +161,13 @@ public class V2DInputController : MonoBehaviour
 			vehicle.SetTilt(h);
 			if (CurrVehicule == 0 || CurrVehicule == 2)
 			{
-				Sound.pitch += Mathf.Clamp(-0.02f,-0.02f,-0.02f);
-				Sound.panLevel += Mathf.Clamp(0.02f,0.02f,0.02f);
+				Sound.pitch -= 0.02f;
+				Sound.panLevel += 0.02f;
 			}
 			if (CurrVehicule == 1)
 			{
-				Sound.pitch += Mathf.Clamp(-0.04f,-0.04f,-0.04f);
-				Sound.panLevel += Mathf.Clamp(0.04f,0.04f,0.04f);
+				Sound.pitch -= 0.04f;
+				Sound.panLevel += 0.04f;
 			}
 			
 		}
