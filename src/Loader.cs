@@ -119,9 +119,7 @@ public class Loader : MonoBehaviour {
 			else
 			{
 				GarageLoad = 1;
-				GameObject Loader = GameObject.Find("Loader");
-				FadeInAndOut Fade = Loader.GetComponent<FadeInAndOut>();
-				Fade.FadeOut();
+				GameObject.Find("Loader").GetComponent<FadeInAndOut>().FadeOut();
 			}
 		}
 
@@ -138,9 +136,7 @@ public class Loader : MonoBehaviour {
 			else
 			{
 				CoursesLoad = 1;
-				GameObject Loader = GameObject.Find("Loader");
-				FadeInAndOut Fade = Loader.GetComponent<FadeInAndOut>();
-				Fade.FadeOut();
+				GameObject.Find("Loader").GetComponent<FadeInAndOut>().FadeOut();
 			}
 		}
 	}
@@ -179,16 +175,12 @@ public class Loader : MonoBehaviour {
 		}
 
 		CoursesLoad = 1;
-		GameObject Loader = GameObject.Find("Loader");
-		FadeInAndOut Fade = Loader.GetComponent<FadeInAndOut>();
-		Fade.FadeOut();
+		GameObject.Find("Loader").GetComponent<FadeInAndOut>().FadeOut();
 	}
 
 	public void Iap()
 	{
-		GameObject Loader = GameObject.Find("Loader");
-		FadeInAndOut Fade = Loader.GetComponent<FadeInAndOut>();
-		Fade.FadeOut();
+		GameObject.Find("Loader").GetComponent<FadeInAndOut>().FadeOut();
 		IapLoad = 1;
 	}
 
@@ -203,9 +195,7 @@ public class Loader : MonoBehaviour {
 			Time.timeScale = 1;
 		}
 
-		GameObject Loader = GameObject.Find("Loader");
-		FadeInAndOut Fade = Loader.GetComponent<FadeInAndOut>();
-		Fade.FadeOut();
+		GameObject.Find("Loader").GetComponent<FadeInAndOut>().FadeOut();
 		GarageLoad = 1;
 	}
 
@@ -220,24 +210,18 @@ public class Loader : MonoBehaviour {
 			Time.timeScale = 1;
 		}
 
-		GameObject Loader = GameObject.Find("Loader");
-		FadeInAndOut Fade = Loader.GetComponent<FadeInAndOut>();
-		Fade.FadeOut();
+		GameObject.Find("Loader").GetComponent<FadeInAndOut>().FadeOut();
 		AccueilLoad = 1;
 	}
 
 	public void Play()
 	{
-		GameObject Level = GameObject.Find("CoursesSelection");
-		CoursesSelection Course = Level.GetComponent<CoursesSelection>();
-		GameObject Perso = GameObject.Find("PersonnagesSelection");
-		PersonnagesSelection Perso_2 = Perso.GetComponent<PersonnagesSelection>();
+		CoursesSelection Course = GameObject.Find("CoursesSelection").GetComponent<CoursesSelection>();
+		PersonnagesSelection Character = GameObject.Find("PersonnagesSelection").GetComponent<PersonnagesSelection>();
 
-		if(PlayerPrefs.GetInt("Level_0" + Course.currentChar + "_Lock")== 0 && PlayerPrefs.GetInt ("Perso_0" + Perso_2.currentChar + "_Lock") == 0 && PlayerPrefs.GetInt ("Vehicule_0" + Vehicule.currentChar + "_Lock") == 0)
+		if(PlayerPrefs.GetInt("Level_0" + Course.currentChar + "_Lock")== 0 && PlayerPrefs.GetInt ("Perso_0" + Character.currentChar + "_Lock") == 0 && PlayerPrefs.GetInt ("Vehicule_0" + Vehicule.currentChar + "_Lock") == 0)
 		{
-			GameObject Loader = GameObject.Find("Loader");
-			FadeInAndOut Fade = Loader.GetComponent<FadeInAndOut>();
-			Fade.FadeOut();
+			GameObject.Find("Loader").GetComponent<FadeInAndOut>().FadeOut();
 			PlayLoad = 1;
 		}
 		else
@@ -248,42 +232,38 @@ public class Loader : MonoBehaviour {
 	
 	public void CharNext()
 	{
-		GameObject target_1 = GameObject.Find("PersonnagesSelection");
-		PersonnagesSelection currentChar = target_1.GetComponent<PersonnagesSelection>();
+		PersonnagesSelection selection = GameObject.Find("PersonnagesSelection").GetComponent<PersonnagesSelection>();
 		
-		currentChar.currentChar ++;
-		if(currentChar.currentChar>=4)
-		{currentChar.currentChar= 4;}
+		selection.currentChar ++;
+		if(selection.currentChar>=4)
+		{selection.currentChar= 4;}
 	}
 	
 	public void CharPrevious()
 	{
-		GameObject target_1 = GameObject.Find("PersonnagesSelection");
-		PersonnagesSelection currentChar = target_1.GetComponent<PersonnagesSelection>();
+		PersonnagesSelection selection = GameObject.Find("PersonnagesSelection").GetComponent<PersonnagesSelection>();
 		
-		currentChar.currentChar --;
-		if(currentChar.currentChar<=0)
-		{currentChar.currentChar= 0;}
+		selection.currentChar --;
+		if(selection.currentChar<=0)
+		{selection.currentChar= 0;}
 	}
 	
 	public void CourseNext()
 	{
-		GameObject target_1 = GameObject.Find("CoursesSelection");
-		CoursesSelection currentChar = target_1.GetComponent<CoursesSelection>();
+		CoursesSelection selection = GameObject.Find("CoursesSelection").GetComponent<CoursesSelection>();
 		
-		currentChar.currentChar ++;
-		if(currentChar.currentChar>=4)
-		{currentChar.currentChar= 4;}
+		selection.currentChar ++;
+		if(selection.currentChar>=4)
+		{selection.currentChar= 4;}
 	}
 	
 	public void CoursePrevious()
 	{
-		GameObject target_1 = GameObject.Find("CoursesSelection");
-		CoursesSelection currentChar = target_1.GetComponent<CoursesSelection>();
+		CoursesSelection selection = GameObject.Find("CoursesSelection").GetComponent<CoursesSelection>();
 		
-		currentChar.currentChar --;
-		if(currentChar.currentChar<=0)
-		{currentChar.currentChar= 0;}
+		selection.currentChar --;
+		if(selection.currentChar<=0)
+		{selection.currentChar= 0;}
 	}
 	
 	public void VehiculeNext()
@@ -305,9 +285,7 @@ public class Loader : MonoBehaviour {
 		if(PlayerPrefs.GetInt ("Vehicule_0" + Vehicule.currentChar + "_Lock") == 0)
 		{
 			GarageVehiculeLoad = 1;
-			GameObject Loader = GameObject.Find("Loader");
-			FadeInAndOut Fade = Loader.GetComponent<FadeInAndOut>();
-			Fade.FadeOut();
+			GameObject.Find("Loader").GetComponent<FadeInAndOut>().FadeOut();
 		}
 		else
 		{
@@ -318,14 +296,13 @@ public class Loader : MonoBehaviour {
 	public void VehiculeUnlock()
 	{
 		int Coins = PlayerPrefs.GetInt ("coins");
-		GameObject Vehicle = GameObject.Find("Vehicule Price");
-		UILabel Veh = Vehicle.GetComponent<UILabel>();
-		if(Veh.text!="Coming Soon" && Veh.text!="Free")
+		UILabel Vehicule_Price = GameObject.Find("Vehicule Price").GetComponent<UILabel>();
+		if(Vehicule_Price.text!="Coming Soon" && Vehicule_Price.text!="Free")
 		{
-			if(Coins>=System.Convert.ToInt32(Veh.text))
+			if(Coins>=System.Convert.ToInt32(Vehicule_Price.text))
 			{
 				PlayerPrefs.SetInt ("Vehicule_0" + Vehicule.currentChar + "_Lock", 0);
-				PlayerPrefs.SetInt ("coins", Coins-System.Convert.ToInt32(Veh.text));
+				PlayerPrefs.SetInt ("coins", Coins-System.Convert.ToInt32(Vehicule_Price.text));
 				Application.LoadLevelAdditive("PopUp_Buy");
 			}
 			else
@@ -333,7 +310,7 @@ public class Loader : MonoBehaviour {
 				Application.LoadLevelAdditive("PopUp_Need");
 			}
 		}
-		else if(Veh.text=="Free")
+		else if(Vehicule_Price.text=="Free")
 		{
 			PlayerPrefs.SetInt ("Vehicule_0" + Vehicule.currentChar + "_Lock", 0);
 			Application.LoadLevelAdditive("PopUp_Buy");
@@ -347,15 +324,13 @@ public class Loader : MonoBehaviour {
 	public void PersoUnlock()
 	{
 		int Coins = PlayerPrefs.GetInt ("coins");
-		GameObject Perso = GameObject.Find("PersonnagesSelection");
-		PersonnagesSelection currentChar = Perso.GetComponent<PersonnagesSelection>();
-		GameObject Price = GameObject.Find("Perso Price");
-		UILabel Perso_Price = Price.GetComponent<UILabel>();
+		PersonnagesSelection selection = GameObject.Find("PersonnagesSelection").GetComponent<PersonnagesSelection>();
+		UILabel Perso_Price = GameObject.Find("Perso Price").GetComponent<UILabel>();
 		if(Perso_Price.text!="Coming Soon" && Perso_Price.text!="Free")
 		{
 			if(Coins>=System.Convert.ToInt32(Perso_Price.text))
 			{
-				PlayerPrefs.SetInt ("Perso_0" + currentChar.currentChar + "_Lock", 0);
+				PlayerPrefs.SetInt ("Perso_0" + selection.currentChar + "_Lock", 0);
 				PlayerPrefs.SetInt ("coins", Coins-System.Convert.ToInt32(Perso_Price.text));
 				Application.LoadLevelAdditive("PopUp_Buy");
 			}
@@ -374,15 +349,13 @@ public class Loader : MonoBehaviour {
 	public void CourseUnlock()
 	{
 		int Coins = PlayerPrefs.GetInt ("coins");
-		GameObject Level = GameObject.Find("CoursesSelection");
-		CoursesSelection currentChar = Level.GetComponent<CoursesSelection>();
-		GameObject Price = GameObject.Find("Level Price");
-		UILabel Level_Price = Price.GetComponent<UILabel>();
+		CoursesSelection selection = GameObject.Find("CoursesSelection").GetComponent<CoursesSelection>();
+		UILabel Level_Price = GameObject.Find("Level Price").GetComponent<UILabel>();
 		if(Level_Price.text!="Coming Soon" &&  Level_Price.text!="Free")
 		{
 			if(Coins>=System.Convert.ToInt32(Level_Price.text))
 			{
-				PlayerPrefs.SetInt ("Level_0" + currentChar.currentChar + "_Lock", 0);
+				PlayerPrefs.SetInt ("Level_0" + selection.currentChar + "_Lock", 0);
 				PlayerPrefs.SetInt ("coins", Coins-System.Convert.ToInt32(Level_Price.text));
 				Application.LoadLevelAdditive("PopUp_Buy");
 			}
@@ -397,28 +370,24 @@ public class Loader : MonoBehaviour {
 		} 
 		else if (Level_Price.text== "Free") 
 		{
-			PlayerPrefs.SetInt ("Level_0" + currentChar.currentChar + "_Lock", 0);
+			PlayerPrefs.SetInt ("Level_0" + selection.currentChar + "_Lock", 0);
 			Application.LoadLevelAdditive("PopUp_Buy");
 		}
 	}
 	
 	public void PopUpBuyExit()
 	{
-		GameObject target = GameObject.Find ("UI Root");
-		Transform Tag = target.GetComponent<Transform> ();
-		if(Tag.tag=="PopUpBuy")
+		GameObject Root = GameObject.Find ("UI Root");
+		if(Root.tag=="PopUpBuy")
 		{
-			GameObject Pop_Target = GameObject.Find("Menus Pop Up");
-			PopUpAnim Pop_Anim = Pop_Target.GetComponent<PopUpAnim>();
-			Pop_Anim.Exit = 1;
+			GameObject.Find("Menus Pop Up").GetComponent<PopUpAnim>().Exit = 1;
 		}
 	}
 
 	public void PopUpNeedShop()
 	{
-		GameObject target = GameObject.Find ("UI Root");
-		Transform Tag = target.GetComponent<Transform> ();
-		if(Tag.tag=="PopUpBuy")
+		GameObject Root = GameObject.Find ("UI Root");
+		if(Root.tag=="PopUpBuy")
 		{
 			Application.LoadLevel ("Iap");
 		}
@@ -426,8 +395,7 @@ public class Loader : MonoBehaviour {
 	
 	public void Pause()
 	{
-		GameObject Grumpy = GameObject.Find("Follow");
-		if(!Grumpy.rigidbody.useGravity)
+		if(!GameObject.Find("Follow").rigidbody.useGravity)
 		{
 			if(Time.timeScale <= 1)
 			{
@@ -443,8 +411,7 @@ public class Loader : MonoBehaviour {
 
 	public void Help()
 	{
-		GameObject Grumpy = GameObject.Find("Follow");
-		if(!Grumpy.rigidbody.useGravity)
+		if(!GameObject.Find("Follow").rigidbody.useGravity)
 		{
 			if(Time.timeScale <= 1)
 			{
@@ -460,14 +427,11 @@ public class Loader : MonoBehaviour {
 	
 	public void Resume()
 	{
-		GameObject target = GameObject.Find ("UI Root");
-		Transform Tag = target.GetComponent<Transform> ();
+		GameObject Root = GameObject.Find ("UI Root");
 
-		GameObject Sound_Level = GameObject.Find("Level");
-		AudioSource Music_Level = Sound_Level.GetComponent<AudioSource>();
+		AudioSource Music_Level = GameObject.Find("Level").GetComponent<AudioSource>();
 		
-		GameObject Sound_Velo = GameObject.Find("Velo");
-		AudioSource Music_Velo = Sound_Velo.GetComponent<AudioSource>();
+		AudioSource Music_Velo = GameObject.Find("Velo").GetComponent<AudioSource>();
 		Music_Level.mute  = false;
 		Music_Velo.mute  = false;
 		Music_Level.pitch = 1.0f;
@@ -483,11 +447,9 @@ public class Loader : MonoBehaviour {
 		}
 		PlayerPrefs.SetInt("Ad", PlayerPrefs.GetInt("Ad")+1);
 		
-		if(Tag.tag=="PopUpBuy")
+		if(Root.tag=="PopUpBuy")
 		{
-			GameObject Pop_Target = GameObject.Find("Menus Pop Up");
-			PopUpAnim Pop_Anim = Pop_Target.GetComponent<PopUpAnim>();
-			Pop_Anim.Exit = 1;
+			GameObject.Find("Menus Pop Up").GetComponent<PopUpAnim>().Exit = 1;
 		}
 		if(Time.timeScale == 0)
 		{
@@ -502,9 +464,9 @@ public class Loader : MonoBehaviour {
 	
 	public void Retry()
 	{
-		GameObject Level = GameObject.Find("Level");
-		GameObject Perso = GameObject.Find("Grumpy");
-		GameObject Vehi = GameObject.Find("Velo");
+		GameObject LevelGO = GameObject.Find("Level");
+		GameObject PersoGO = GameObject.Find("Grumpy");
+		GameObject VeloGO = GameObject.Find("Velo");
 
 		if(PlayerPrefs.GetInt("Remove") == 0)
 		{
@@ -518,50 +480,45 @@ public class Loader : MonoBehaviour {
 		PlayerPrefs.SetInt("Ad", PlayerPrefs.GetInt("Ad")+1);
 
 		PlayerPrefs.SetInt ("OldCoins", PlayerPrefs.GetInt ("coins"));
-		Application.LoadLevel(Vehi.tag);
-		Application.LoadLevelAdditive(Perso.tag);
-		Application.LoadLevelAdditive(Level.tag);
+		Application.LoadLevel(VeloGO.tag);
+		Application.LoadLevelAdditive(PersoGO.tag);
+		Application.LoadLevelAdditive(LevelGO.tag);
 		Time.timeScale = 1;
 	}
 
 	public void CharNextSwipe()
 	{
-		GameObject target_1 = GameObject.Find("PersonnagesSelection");
-		PersonnagesSelection currentChar = target_1.GetComponent<PersonnagesSelection>();
+		PersonnagesSelection selection = GameObject.Find("PersonnagesSelection").GetComponent<PersonnagesSelection>();
 
-		GameObject target_2 = GameObject.Find("SwipeChar");
-		UIScrollBar Swipe = target_2.GetComponent<UIScrollBar>();
+		UIScrollBar Swipe = GameObject.Find("SwipeChar").GetComponent<UIScrollBar>();
 		
 		if(Swipe.value < 0.25f) 
 		{
-			currentChar.currentChar ++;
+			selection.currentChar ++;
 			Swipe.value = 0.5f;
 		}
-		if(currentChar.currentChar>=4)
-		{currentChar.currentChar= 4;}
+		if(selection.currentChar>=4)
+		{selection.currentChar= 4;}
 	}
 	
 	public void CharPrevSwipe()
 	{
-		GameObject target_1 = GameObject.Find("PersonnagesSelection");
-		PersonnagesSelection currentChar = target_1.GetComponent<PersonnagesSelection>();
+		PersonnagesSelection selection = GameObject.Find("PersonnagesSelection").GetComponent<PersonnagesSelection>();
 
-		GameObject target_2 = GameObject.Find("SwipeChar");
-		UIScrollBar Swipe = target_2.GetComponent<UIScrollBar>();
+		UIScrollBar Swipe = GameObject.Find("SwipeChar").GetComponent<UIScrollBar>();
 
 		if(Swipe.value > 0.75f) 
 		{
-			currentChar.currentChar --;
+			selection.currentChar --;
 			Swipe.value = 0.5f;
 		}
-		if(currentChar.currentChar<=0)
-		{currentChar.currentChar= 0;}
+		if(selection.currentChar<=0)
+		{selection.currentChar= 0;}
 	}
 
 	public void VehicleNextSwipe()
 	{
-		GameObject target_2 = GameObject.Find("SwipeVehicle");
-		UIScrollBar Swipe = target_2.GetComponent<UIScrollBar>();
+		UIScrollBar Swipe = GameObject.Find("SwipeVehicle").GetComponent<UIScrollBar>();
 		
 		if(Swipe.value < 0.25f) 
 		{
@@ -574,8 +531,7 @@ public class Loader : MonoBehaviour {
 	
 	public void VehiclePrevSwipe()
 	{
-		GameObject target_2 = GameObject.Find("SwipeVehicle");
-		UIScrollBar Swipe = target_2.GetComponent<UIScrollBar>();
+		UIScrollBar Swipe = GameObject.Find("SwipeVehicle").GetComponent<UIScrollBar>();
 		
 		if(Swipe.value > 0.75f) 
 		{
@@ -588,42 +544,37 @@ public class Loader : MonoBehaviour {
 
 	public void LevelNextSwipe()
 	{
-		GameObject target_1 = GameObject.Find("CoursesSelection");
-		CoursesSelection currentChar = target_1.GetComponent<CoursesSelection>();
+		CoursesSelection selection = GameObject.Find("CoursesSelection").GetComponent<CoursesSelection>();
 		
-		GameObject target_2 = GameObject.Find("SwipeLevel");
-		UIScrollBar Swipe = target_2.GetComponent<UIScrollBar>();
+		UIScrollBar Swipe = GameObject.Find("SwipeLevel").GetComponent<UIScrollBar>();
 		
 		if(Swipe.value < 0.25f) 
 		{
-			currentChar.currentChar ++;
+			selection.currentChar ++;
 			Swipe.value = 0.5f;
 		}
-		if(currentChar.currentChar>=4)
-		{currentChar.currentChar= 4;}
+		if(selection.currentChar>=4)
+		{selection.currentChar= 4;}
 	}
 	
 	public void LevelPrevSwipe()
 	{
-		GameObject target_1 = GameObject.Find("CoursesSelection");
-		CoursesSelection currentChar = target_1.GetComponent<CoursesSelection>();
+		CoursesSelection selection = GameObject.Find("CoursesSelection").GetComponent<CoursesSelection>();
 		
-		GameObject target_2 = GameObject.Find("SwipeLevel");
-		UIScrollBar Swipe = target_2.GetComponent<UIScrollBar>();
+		UIScrollBar Swipe = GameObject.Find("SwipeLevel").GetComponent<UIScrollBar>();
 		
 		if(Swipe.value > 0.75f) 
 		{
-			currentChar.currentChar --;
+			selection.currentChar --;
 			Swipe.value = 0.5f;
 		}
-		if(currentChar.currentChar<=0)
-		{currentChar.currentChar= 0;}
+		if(selection.currentChar<=0)
+		{selection.currentChar= 0;}
 	}
 
 	public void Mute()
 	{
-		GameObject target = GameObject.Find ("Control - Mute");
-		UIToggle Togg = target.GetComponent<UIToggle> ();
+		UIToggle Togg = GameObject.Find ("Control - Mute").GetComponent<UIToggle> ();
 		if(Togg.value==true)
 		{
 			AudioListener.pause = true;
@@ -638,11 +589,9 @@ public class Loader : MonoBehaviour {
 
 	public void MusicMute()
 	{
-		GameObject target = GameObject.Find ("Music - Mute");
-		UIToggle Togg = target.GetComponent<UIToggle> ();
+		UIToggle Togg = GameObject.Find ("Music - Mute").GetComponent<UIToggle> ();
 		
-		GameObject MenuMusic_ = GameObject.Find ("Game Music");
-		AudioSource MenuMusic = MenuMusic_.GetComponent<AudioSource> ();
+		AudioSource MenuMusic = GameObject.Find ("Game Music").GetComponent<AudioSource> ();
 
 		if(Togg.value==true)
 		{
@@ -651,10 +600,9 @@ public class Loader : MonoBehaviour {
 			PlayerPrefs.SetInt ("SoundMusic", 0);
 			if(GameObject.Find ("Level")!=null)
 			{
-				GameObject MenuMusic_2_ = GameObject.Find ("Level");
-				AudioSource MenuMusic_2 = MenuMusic_2_.GetComponent<AudioSource> ();
-				MenuMusic_2.mute = true;
-				MenuMusic_2.volume = 0;
+				AudioSource LevelMusic = GameObject.Find ("Level").GetComponent<AudioSource> ();
+				LevelMusic.mute = true;
+				LevelMusic.volume = 0;
 			}
 		}
 		if(Togg.value==false)
@@ -664,87 +612,71 @@ public class Loader : MonoBehaviour {
 			PlayerPrefs.SetInt ("SoundMusic", 1);
 			if(GameObject.Find ("Level")!=null)
 			{
-				GameObject MenuMusic_2_ = GameObject.Find ("Level");
-				AudioSource MenuMusic_2 = MenuMusic_2_.GetComponent<AudioSource> ();
-				MenuMusic_2.mute = false;
-				MenuMusic_2.volume = 0.15f;
+				AudioSource LevelMusic = GameObject.Find ("Level").GetComponent<AudioSource> ();
+				LevelMusic.mute = false;
+				LevelMusic.volume = 0.15f;
 			}
 		}
 	}
 
 	public void Perso_Skin_00()
 	{
-		GameObject Perso = GameObject.Find ("PersonnagesSelection");
-		PersonnagesSelection currentChar = Perso.GetComponent<PersonnagesSelection>();
+		PersonnagesSelection selection = GameObject.Find("PersonnagesSelection").GetComponent<PersonnagesSelection>();
 		
-		GameObject SPrite_00 = GameObject.Find ("Perso_0" + currentChar.currentChar + "_Skin_00");
-		UI2DSprite Sprite_00 = SPrite_00.GetComponent<UI2DSprite> ();
+		UI2DSprite Sprite_00 = GameObject.Find ("Perso_0" + selection.currentChar + "_Skin_00").GetComponent<UI2DSprite> ();
 		
-		GameObject SPrite_01 = GameObject.Find ("Perso_0" + currentChar.currentChar + "_Skin_01");
-		UI2DSprite Sprite_01 = SPrite_01.GetComponent<UI2DSprite> ();
+		UI2DSprite Sprite_01 = GameObject.Find ("Perso_0" + selection.currentChar + "_Skin_01").GetComponent<UI2DSprite> ();
 		
-		GameObject SPrite_02 = GameObject.Find ("Perso_0" + currentChar.currentChar + "_Skin_02");
-		UI2DSprite Sprite_02 = SPrite_02.GetComponent<UI2DSprite> ();
+		UI2DSprite Sprite_02 = GameObject.Find ("Perso_0" + selection.currentChar + "_Skin_02").GetComponent<UI2DSprite> ();
 		
 		Sprite_00.enabled = true;
 		Sprite_01.enabled = false;
 		Sprite_02.enabled = false;
 			
-		PlayerPrefs.SetInt ("Perso_0" + currentChar.currentChar + "_currentSkin" , 0);
+		PlayerPrefs.SetInt ("Perso_0" + selection.currentChar + "_currentSkin" , 0);
 	}
 	
 	public void Perso_Skin_01()
 	{
-		GameObject Perso = GameObject.Find ("PersonnagesSelection");
-		PersonnagesSelection currentChar = Perso.GetComponent<PersonnagesSelection>();
+		PersonnagesSelection selection = GameObject.Find("PersonnagesSelection").GetComponent<PersonnagesSelection>();
 		
-		GameObject SPrite_00 = GameObject.Find ("Perso_0" + currentChar.currentChar + "_Skin_00");
-		UI2DSprite Sprite_00 = SPrite_00.GetComponent<UI2DSprite> ();
+		UI2DSprite Sprite_00 = GameObject.Find ("Perso_0" + selection.currentChar + "_Skin_00").GetComponent<UI2DSprite> ();
 		
-		GameObject SPrite_01 = GameObject.Find ("Perso_0" + currentChar.currentChar + "_Skin_01");
-		UI2DSprite Sprite_01 = SPrite_01.GetComponent<UI2DSprite> ();
+		UI2DSprite Sprite_01 = GameObject.Find ("Perso_0" + selection.currentChar + "_Skin_01").GetComponent<UI2DSprite> ();
 		
-		GameObject SPrite_02 = GameObject.Find ("Perso_0" + currentChar.currentChar + "_Skin_02");
-		UI2DSprite Sprite_02 = SPrite_02.GetComponent<UI2DSprite> ();
+		UI2DSprite Sprite_02 = GameObject.Find ("Perso_0" + selection.currentChar + "_Skin_02").GetComponent<UI2DSprite> ();
 		
 		Sprite_00.enabled = false;
 		Sprite_01.enabled = true;
 		Sprite_02.enabled = false;
 		
-		PlayerPrefs.SetInt ("Perso_0" + currentChar.currentChar + "_currentSkin" , 1);		
+		PlayerPrefs.SetInt ("Perso_0" + selection.currentChar + "_currentSkin" , 1);		
 	}
 	
 	public void Perso_Skin_02()
 	{
-		GameObject Perso = GameObject.Find ("PersonnagesSelection");
-		PersonnagesSelection currentChar = Perso.GetComponent<PersonnagesSelection>();
+		PersonnagesSelection selection = GameObject.Find("PersonnagesSelection").GetComponent<PersonnagesSelection>();
 		
-		GameObject SPrite_00 = GameObject.Find ("Perso_0" + currentChar.currentChar + "_Skin_00");
-		UI2DSprite Sprite_00 = SPrite_00.GetComponent<UI2DSprite> ();
+		UI2DSprite Sprite_00 = GameObject.Find ("Perso_0" + selection.currentChar + "_Skin_00").GetComponent<UI2DSprite> ();
 		
-		GameObject SPrite_01 = GameObject.Find ("Perso_0" + currentChar.currentChar + "_Skin_01");
-		UI2DSprite Sprite_01 = SPrite_01.GetComponent<UI2DSprite> ();
+		UI2DSprite Sprite_01 = GameObject.Find ("Perso_0" + selection.currentChar + "_Skin_01").GetComponent<UI2DSprite> ();
 		
-		GameObject SPrite_02 = GameObject.Find ("Perso_0" + currentChar.currentChar + "_Skin_02");
-		UI2DSprite Sprite_02 = SPrite_02.GetComponent<UI2DSprite> ();
+		UI2DSprite Sprite_02 = GameObject.Find ("Perso_0" + selection.currentChar + "_Skin_02").GetComponent<UI2DSprite> ();
 		
 		Sprite_00.enabled = false;
 		Sprite_01.enabled = false;
 		Sprite_02.enabled = true;
 		
-		PlayerPrefs.SetInt ("Perso_0" + currentChar.currentChar + "_currentSkin" , 2);		
+		PlayerPrefs.SetInt ("Perso_0" + selection.currentChar + "_currentSkin" , 2);		
 	}
 
 	public void Vehicule_Skin_00()
 	{
-		GameObject SPrite_00 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_00");
-		UI2DSprite Sprite_00 = SPrite_00.GetComponent<UI2DSprite> ();
+		UI2DSprite Sprite_00 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_00").GetComponent<UI2DSprite> ();
 		
-		GameObject SPrite_01 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_01");
-		UI2DSprite Sprite_01 = SPrite_01.GetComponent<UI2DSprite> ();
+		UI2DSprite Sprite_01 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_01").GetComponent<UI2DSprite> ();
 		
-		GameObject SPrite_02 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_02");
-		UI2DSprite Sprite_02 = SPrite_02.GetComponent<UI2DSprite> ();
+		UI2DSprite Sprite_02 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_02").GetComponent<UI2DSprite> ();
 		
 		Sprite_00.enabled = true;
 		Sprite_01.enabled = false;
@@ -755,14 +687,11 @@ public class Loader : MonoBehaviour {
 	
 	public void Vehicule_Skin_01()
 	{
-		GameObject SPrite_00 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_00");
-		UI2DSprite Sprite_00 = SPrite_00.GetComponent<UI2DSprite> ();
+		UI2DSprite Sprite_00 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_00").GetComponent<UI2DSprite> ();
 		
-		GameObject SPrite_01 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_01");
-		UI2DSprite Sprite_01 = SPrite_01.GetComponent<UI2DSprite> ();
+		UI2DSprite Sprite_01 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_01").GetComponent<UI2DSprite> ();
 		
-		GameObject SPrite_02 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_02");
-		UI2DSprite Sprite_02 = SPrite_02.GetComponent<UI2DSprite> ();
+		UI2DSprite Sprite_02 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_02").GetComponent<UI2DSprite> ();
 		
 		Sprite_00.enabled = false;
 		Sprite_01.enabled = true;
@@ -773,14 +702,11 @@ public class Loader : MonoBehaviour {
 	
 	public void Vehicule_Skin_02()
 	{
-		GameObject SPrite_00 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_00");
-		UI2DSprite Sprite_00 = SPrite_00.GetComponent<UI2DSprite> ();
+		UI2DSprite Sprite_00 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_00").GetComponent<UI2DSprite> ();
 		
-		GameObject SPrite_01 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_01");
-		UI2DSprite Sprite_01 = SPrite_01.GetComponent<UI2DSprite> ();
+		UI2DSprite Sprite_01 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_01").GetComponent<UI2DSprite> ();
 		
-		GameObject SPrite_02 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_02");
-		UI2DSprite Sprite_02 = SPrite_02.GetComponent<UI2DSprite> ();
+		UI2DSprite Sprite_02 = GameObject.Find ("Vehicule_0" + Vehicule.currentChar + "_Skin_02").GetComponent<UI2DSprite> ();
 		
 		Sprite_00.enabled = false;
 		Sprite_01.enabled = false;
