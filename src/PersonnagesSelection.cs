@@ -58,26 +58,25 @@ public class PersonnagesSelection : MonoBehaviour
 
 
 		
-		int oldPresidentIndex = currentChar;
-		int currentPresidentMinusOneIndex = currentChar - 1;
-		int currentPresidentPlusOneIndex = currentChar + 1;
+		int previousIndex = currentChar - 1;
+		int nextIndex = currentChar + 1;
 		
 		
 		for (int i = 0; i < chars.Length; i++) {
-			Transform president = chars[i].transform;
-			if(i < currentPresidentMinusOneIndex){
-				president.position = Vector3.Lerp(president.position, Peronnage04.position, Time.deltaTime * 20);
-			}else if(i > currentPresidentPlusOneIndex){
-				president.position = Vector3.Lerp(president.position, Peronnage03.position, Time.deltaTime * 20);
+			Transform character = chars[i].transform;
+			if(i < previousIndex){
+				character.position = Vector3.Lerp(character.position, Peronnage04.position, Time.deltaTime * 20);
+			}else if(i > nextIndex){
+				character.position = Vector3.Lerp(character.position, Peronnage03.position, Time.deltaTime * 20);
 			}
-			else if(i == currentPresidentMinusOneIndex){
-				president.position = Vector3.Lerp(president.position, Peronnage05.position, Time.deltaTime * 20);
+			else if(i == previousIndex){
+				character.position = Vector3.Lerp(character.position, Peronnage05.position, Time.deltaTime * 20);
 			}
-			else if(i == oldPresidentIndex){
-				president.position = Vector3.Lerp(president.position, Peronnage01.position, Time.deltaTime * 20);
+			else if(i == currentChar){
+				character.position = Vector3.Lerp(character.position, Peronnage01.position, Time.deltaTime * 20);
 			}
-			else if(i == currentPresidentPlusOneIndex){
-				president.position = Vector3.Lerp(president.position, Peronnage02.position, Time.deltaTime * 20);
+			else if(i == nextIndex){
+				character.position = Vector3.Lerp(character.position, Peronnage02.position, Time.deltaTime * 20);
 			}
 			
 			PlayerPrefs.SetInt("CurrChar", currentChar);

@@ -36,22 +36,21 @@ public class VehiculeSelection : MonoBehaviour {
 	}
 
 	void OnGUI() {
-		int left = currentChar;
-		int previousLeft = currentChar - 1;
-		int nextLeft = currentChar + 1;
+		int previousIndex = currentChar - 1;
+		int nextIndex = currentChar + 1;
 
 		for (int i = 0; i < chars.Length; i++) {
-			Transform currChar = chars[i].transform;
-			if (i < previousLeft) {
-				currChar.position = Vector3.Lerp (currChar.position, Vehicule04.position, Time.deltaTime * 20);
-			} else if (i > nextLeft) {
-				currChar.position = Vector3.Lerp (currChar.position, Vehicule03.position, Time.deltaTime * 20);
-			} else if (i == previousLeft) {
-				currChar.position = Vector3.Lerp (currChar.position, Vehicule05.position, Time.deltaTime * 20);
-			} else if (i == left) {
-				currChar.position = Vector3.Lerp (currChar.position, Vehicule01.position, Time.deltaTime * 20);
-			} else if (i == nextLeft) {
-				currChar.position = Vector3.Lerp (currChar.position, Vehicule02.position, Time.deltaTime * 20);
+			Transform vehicule = chars[i].transform;
+			if (i < previousIndex) {
+				vehicule.position = Vector3.Lerp (vehicule.position, Vehicule04.position, Time.deltaTime * 20);
+			} else if (i > nextIndex) {
+				vehicule.position = Vector3.Lerp (vehicule.position, Vehicule03.position, Time.deltaTime * 20);
+			} else if (i == previousIndex) {
+				vehicule.position = Vector3.Lerp (vehicule.position, Vehicule05.position, Time.deltaTime * 20);
+			} else if (i == currentChar) {
+				vehicule.position = Vector3.Lerp (vehicule.position, Vehicule01.position, Time.deltaTime * 20);
+			} else if (i == nextIndex) {
+				vehicule.position = Vector3.Lerp (vehicule.position, Vehicule02.position, Time.deltaTime * 20);
 			}
 			
 			PlayerPrefs.SetInt ("CurrVehicule", currentChar);
