@@ -29,26 +29,20 @@ public class GetPlayerPrefs_Vehicule_00 : MonoBehaviour
 	// Calcul de la jauges et de l'affichage de sa valeur //
 	void Update () 
 	{
-		GameObject speed = GameObject.Find("SpeedBar");
-		UISlider speedLevelMenu = speed.GetComponent<UISlider>();
+		UISlider speedLevelMenu = GameObject.Find("SpeedBar").GetComponent<UISlider>();
 		
-		GameObject acc = GameObject.Find("AccBar");
-		UISlider accLevelMenu = acc.GetComponent<UISlider>();
+		UISlider accLevelMenu = GameObject.Find("AccBar").GetComponent<UISlider>();
 		
-		GameObject grip = GameObject.Find("GripBar");
-		UISlider gripLevelMenu = grip.GetComponent<UISlider>();
+		UISlider gripLevelMenu = GameObject.Find("GripBar").GetComponent<UISlider>();
 		
-		GameObject fart = GameObject.Find("FartBar");
-		UISlider fartLevelMenu = fart.GetComponent<UISlider>();
+		UISlider fartLevelMenu = GameObject.Find("FartBar").GetComponent<UISlider>();
 		
-		GameObject essence = GameObject.Find("EssenceBar");
-		UISlider essenceLevelMenu = essence.GetComponent<UISlider>();
+		UISlider essenceLevelMenu = GameObject.Find("EssenceBar").GetComponent<UISlider>();
 		
 		// Calcul Acceleration //
 		int acceleration = PlayerPrefs.GetInt("Vehicule_00_Acc");
 		
-		GameObject accLabel = GameObject.Find("Level_Acceleration");
-		UILabel accLabelMenu = accLabel.GetComponent<UILabel>();
+		UILabel accLabelMenu = GameObject.Find("Level_Acceleration").GetComponent<UILabel>();
 		
 		if (acceleration == 1)
 		{
@@ -143,8 +137,7 @@ public class GetPlayerPrefs_Vehicule_00 : MonoBehaviour
 		// Calcul vitesse //
 		int speedLevel = PlayerPrefs.GetInt("Vehicule_00_Speed");
 		
-		GameObject speedLabel = GameObject.Find("Level_Speed");
-		UILabel speedLabelMenu = speedLabel.GetComponent<UILabel>();
+		UILabel speedLabelMenu = GameObject.Find("Level_Speed").GetComponent<UILabel>();
 		
 		if (speedLevel == 1)
 		{
@@ -239,8 +232,7 @@ public class GetPlayerPrefs_Vehicule_00 : MonoBehaviour
 		// Calcul Fart //
 		int fartLevel = PlayerPrefs.GetInt("Vehicule_00_Fart");
 		
-		GameObject fartLabel = GameObject.Find("Level_Fart");
-		UILabel fartLabelMenu = fartLabel.GetComponent<UILabel>();
+		UILabel fartLabelMenu = GameObject.Find("Level_Fart").GetComponent<UILabel>();
 		
 		if (fartLevel == 1)
 		{
@@ -257,8 +249,7 @@ public class GetPlayerPrefs_Vehicule_00 : MonoBehaviour
 		// Calcul Grip //
 		int gripLevel = PlayerPrefs.GetInt("Vehicule_00_Grip");
 		
-		GameObject gripLabel = GameObject.Find("Level_Grip");
-		UILabel gripLabelMenu = gripLabel.GetComponent<UILabel>();
+		UILabel gripLabelMenu = GameObject.Find("Level_Grip").GetComponent<UILabel>();
 		
 		if (gripLevel == 1)
 		{
@@ -353,8 +344,7 @@ public class GetPlayerPrefs_Vehicule_00 : MonoBehaviour
 		// Calcul Essence //
 		int essenceLevel = PlayerPrefs.GetInt("Vehicule_00_Essence");
 		
-		GameObject essenceLabel = GameObject.Find("Level_Essence");
-		UILabel essenceLabelMenu = essenceLabel.GetComponent<UILabel>();
+		UILabel essenceLabelMenu = GameObject.Find("Level_Essence").GetComponent<UILabel>();
 		
 		if (essenceLevel == 1)
 		{

@@ -129,9 +129,7 @@ public class LoaderInGame : MonoBehaviour {
 		
 		
 		
-	   GameObject PlayMusic = GameObject.Find ("Game Music");
-	   
-	   AudioSource MusicBack = PlayMusic.GetComponent<AudioSource>();
+	   AudioSource MusicBack = GameObject.Find ("Game Music").GetComponent<AudioSource>();
 	   
 	   AudioSource Back = GameObject.Find ("Level") != null ? GameObject.Find ("Level").GetComponent<AudioSource>() : null;
 		

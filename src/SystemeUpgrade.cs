@@ -20,10 +20,9 @@ public class SystemeUpgrade : MonoBehaviour {
 	public void RefreshData () 
 	{
 		// GameObject.Find matches only active objects by exact name. The scene needs an active
-		// object named "CoinLabel" with a UILabel on it; without one, go is null and the next line
-		// throws on every frame.
-		GameObject go = GameObject.Find ("CoinLabel");
-		UILabel CoinLabel = go.GetComponent<UILabel>();
+		// object named "CoinLabel" with a UILabel on it; without one, Find returns null and this
+		// line throws on every frame.
+		UILabel CoinLabel = GameObject.Find ("CoinLabel").GetComponent<UILabel>();
 		// GetInt returns 0 for a missing key, so a fresh save shows 0 here.
 		CoinLabel.text = PlayerPrefs.GetInt ("coins").ToString();
 

@@ -6,20 +6,17 @@ public class Vehicule_01_Upgrade : MonoBehaviour {
 
 		int vehicule_fart = PlayerPrefs.GetInt ("Vehicule_01_Fart");	
 		if (vehicule_fart == 1) {
-			GameObject Vehicule = GameObject.Find ("Velo");
-			SystemeFart VehiculeP = Vehicule.GetComponent<SystemeFart>();
+			SystemeFart VehiculeP = GameObject.Find ("Velo").GetComponent<SystemeFart>();
 			VehiculeP.speed = 1;
 		} else {
 			if (vehicule_fart == 2) {
-				GameObject Vehicule = GameObject.Find ("Velo");
-				SystemeFart VehiculeP = Vehicule.GetComponent<SystemeFart>();
+				SystemeFart VehiculeP = GameObject.Find ("Velo").GetComponent<SystemeFart>();
 				VehiculeP.speed = 0.5f;
 			}
 		}
 
 		int vehicule_speed = PlayerPrefs.GetInt ("Vehicule_01_Speed");	
-		GameObject VeloS = GameObject.Find ("Velo");
-		BikeControl SpeedP = VeloS.GetComponent<BikeControl>();
+		BikeControl SpeedP = GameObject.Find ("Velo").GetComponent<BikeControl>();
 		if (vehicule_speed == 1) {
 			SpeedP.maxWheelsRotationSpeed = 40;
 		}
@@ -67,8 +64,7 @@ public class Vehicule_01_Upgrade : MonoBehaviour {
 		} 
 
 		int vehicule_acc = PlayerPrefs.GetInt ("Vehicule_01_Acc");	
-		GameObject VeloA = GameObject.Find ("Velo");
-		Vehicle2D AccP = VeloA.GetComponent<Vehicle2D>();
+		Vehicle2D AccP = GameObject.Find ("Velo").GetComponent<Vehicle2D>();
 		if (vehicule_acc == 1) {
 			AccP.torque = 20f;
 			AccP.maxAngularVelocity = 0.6f;
@@ -131,8 +127,7 @@ public class Vehicule_01_Upgrade : MonoBehaviour {
 		}
 
 		int vehicule_grip = PlayerPrefs.GetInt ("Vehicule_01_Grip");	
-		GameObject VeloT = GameObject.Find ("Velo");
-		BikeParts GripP = VeloT.GetComponent<BikeParts>();
+		BikeParts GripP = GameObject.Find ("Velo").GetComponent<BikeParts>();
 		if (vehicule_grip == 1) {
 			GripP.backWheel.tenacity = 10f;
 		}
@@ -179,8 +174,7 @@ public class Vehicule_01_Upgrade : MonoBehaviour {
 			GripP.backWheel.tenacity = 70f;
 		}
 		int vehicule_essence = PlayerPrefs.GetInt ("Vehicule_01_Essence");	
-		GameObject VeloE = GameObject.Find ("Velo");
-		SystemePower VehiculeE = VeloE.GetComponent<SystemePower>();
+		SystemePower VehiculeE = GameObject.Find ("Velo").GetComponent<SystemePower>();
 		if (vehicule_essence == 1) {
 			VehiculeE.speed = 0.035f;
 		}

@@ -6,23 +6,19 @@ public class Vehicule_03_Upgrade : MonoBehaviour {
 
 		int vehicule_fart = PlayerPrefs.GetInt ("Vehicule_03_Fart");	
 		if (vehicule_fart == 1) {
-			GameObject Vehicule = GameObject.Find ("Velo");
-			SystemeFart VehiculeP = Vehicule.GetComponent<SystemeFart>();
+			SystemeFart VehiculeP = GameObject.Find ("Velo").GetComponent<SystemeFart>();
 			VehiculeP.speed = 1;
 		} else {
 			if (vehicule_fart == 2) {
-				GameObject Vehicule = GameObject.Find ("Velo");
-				SystemeFart VehiculeP = Vehicule.GetComponent<SystemeFart>();
+				SystemeFart VehiculeP = GameObject.Find ("Velo").GetComponent<SystemeFart>();
 				VehiculeP.speed = 0.5f;
 			} else {
 				if (vehicule_fart == 3) {
-					GameObject Vehicule = GameObject.Find ("Velo");
-					SystemeFart VehiculeP = Vehicule.GetComponent<SystemeFart>();
+					SystemeFart VehiculeP = GameObject.Find ("Velo").GetComponent<SystemeFart>();
 					VehiculeP.speed = 0.25f;
 				} else {
 					if (vehicule_fart == 4) {
-						GameObject Vehicule = GameObject.Find ("Velo");
-						SystemeFart VehiculeP = Vehicule.GetComponent<SystemeFart>();
+						SystemeFart VehiculeP = GameObject.Find ("Velo").GetComponent<SystemeFart>();
 						VehiculeP.speed = 0.2f;
 					} 
 				}
@@ -30,8 +26,7 @@ public class Vehicule_03_Upgrade : MonoBehaviour {
 		}
 
 		int vehicule_speed = PlayerPrefs.GetInt ("Vehicule_03_Speed");	
-		GameObject VeloS = GameObject.Find ("Velo");
-		BikeControl SpeedP = VeloS.GetComponent<BikeControl>();
+		BikeControl SpeedP = GameObject.Find ("Velo").GetComponent<BikeControl>();
 		if (vehicule_speed == 1) {
 			SpeedP.maxWheelsRotationSpeed = 30;
 		}
@@ -79,8 +74,7 @@ public class Vehicule_03_Upgrade : MonoBehaviour {
 		} 
 
 		int vehicule_acc = PlayerPrefs.GetInt ("Vehicule_03_Acc");	
-		GameObject VeloA = GameObject.Find ("Velo");
-		Vehicle2D AccP = VeloA.GetComponent<Vehicle2D>();
+		Vehicle2D AccP = GameObject.Find ("Velo").GetComponent<Vehicle2D>();
 		if (vehicule_acc == 1) {
 			AccP.torque = 1f;
 		}
@@ -128,8 +122,7 @@ public class Vehicule_03_Upgrade : MonoBehaviour {
 		}
 
 		int vehicule_grip = PlayerPrefs.GetInt ("Vehicule_03_Grip");	
-		GameObject VeloT = GameObject.Find ("Velo");
-		BikeParts GripP = VeloT.GetComponent<BikeParts>();
+		BikeParts GripP = GameObject.Find ("Velo").GetComponent<BikeParts>();
 		if (vehicule_grip == 1) {
 			GripP.backWheel.tenacity = 1f;
 		}
@@ -177,8 +170,7 @@ public class Vehicule_03_Upgrade : MonoBehaviour {
 		}
 
 		int vehicule_essence = PlayerPrefs.GetInt ("Vehicule_03_Essence");	
-		GameObject VeloE = GameObject.Find ("Velo");
-		SystemePower VehiculeE = VeloE.GetComponent<SystemePower>();
+		SystemePower VehiculeE = GameObject.Find ("Velo").GetComponent<SystemePower>();
 		if (vehicule_essence == 1) {
 			VehiculeE.speed = 0.01f;
 		}
