@@ -59,7 +59,7 @@ public class GameOverScore : MonoBehaviour {
 		
 		// On extrait les différentes valeurs et on les applique à leur target //
 
-		UILabel Coins = GameObject.Find("Scores").GetComponent<UILabel>(); 
+		UILabel Scores = GameObject.Find("Scores").GetComponent<UILabel>(); 
 		CoinsScore = GameObject.Find("CoinsScore").GetComponent<UILabel>(); 
 		SystemeMetrique sysMetrique = GameObject.Find("Velo").GetComponent<SystemeMetrique>();
 		GameObject follow = GameObject.Find("Follow");
@@ -72,7 +72,7 @@ public class GameOverScore : MonoBehaviour {
 		
 		PlayerPrefs.SetInt(Level.tag + "_BestScore_" + Vehicule.tag, bestScoreEnd);
 				
-		Coins.text = sysMetrique.score.ToString() + " m";
+		Scores.text = sysMetrique.score.ToString() + " m";
 
 		if (sysMetrique.bestScore > sysMetrique.score)
 		{
@@ -99,7 +99,7 @@ public class GameOverScore : MonoBehaviour {
 		
 		if (sysMetrique.score == 0)
 		{
-			Coins.text = "0 m";
+			Scores.text = "0 m";
 		}
 	}
 	

@@ -18,16 +18,16 @@ public class GroundCollision : MonoBehaviour
 	private void OnTriggerStay (Collider other)
 	{
 		if (other.tag == "Sol") {
-			this.check = 1;
-			this.collision = 1;
+			check = 1;
+			collision = 1;
 		}
 	}
 	private void OnTriggerExit (Collider other)
 	{
 		if (other.tag == "Sol") {
-			this.check = 0;
-			this.StopAllCoroutines();
-            this.StartCoroutine(this.CheckCor());
+			check = 0;
+			StopAllCoroutines();
+            StartCoroutine(CheckCor());
 		}
 	}
 
@@ -35,13 +35,13 @@ public class GroundCollision : MonoBehaviour
 	/// collision stays 1 for 0.5 s after leaving. It drops only if no "Sol" contact set check again
 	/// meanwhile.
 	/// </summary>
-	private System.Collections.IEnumerator CheckCor ()
+	private IEnumerator CheckCor ()
 	{
 		yield return new WaitForSeconds (0.5f);
-		if (this.check == 1) {
-			this.collision = 1;
+		if (check == 1) {
+			collision = 1;
 		} else {
-			this.collision = 0;
+			collision = 0;
 		}
 	}
 }

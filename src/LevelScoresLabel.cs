@@ -7,16 +7,16 @@ public class LevelScoresLabel : MonoBehaviour
 	public UILabel Score;
 	private void Start ()
 	{
-		this.BestScore = GameObject.Find ("CoursesSelection").GetComponent<CoursesSelection> ();
-		this.Vehicule = GameObject.Find ("VehiculeSelection").GetComponent<VehiculeSelection> ();
+		BestScore = GameObject.Find ("CoursesSelection").GetComponent<CoursesSelection> ();
+		Vehicule = GameObject.Find ("VehiculeSelection").GetComponent<VehiculeSelection> ();
 		// Takes the first active object named "Label", so another object with that name can
 		// receive the text instead.
-		this.Score = GameObject.Find ("Label").GetComponent<UILabel> ();
+		Score = GameObject.Find ("Label").GetComponent<UILabel> ();
 	}
 	private void Update ()
 	{
 		// Runs every frame to follow selection changes. With selections 2 and 3 the key is
 		// "Level_02_BestScore_Vehicule_03", and a missing key shows "0m".
-		this.Score.text = PlayerPrefs.GetInt ("Level_0" + this.BestScore.currentChar + "_BestScore_Vehicule_0" + this.Vehicule.currentChar).ToString () + "m";
+		Score.text = PlayerPrefs.GetInt ("Level_0" + BestScore.currentChar + "_BestScore_Vehicule_0" + Vehicule.currentChar).ToString () + "m";
 	}
 }
