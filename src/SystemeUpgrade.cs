@@ -28,7 +28,7 @@ public class SystemeUpgrade : MonoBehaviour {
 
 	}
 	/** /
-		Systeme d'upgrade v‚hicule 0 
+		Systeme d'upgrade véhicule 0 
 	/**/
 	//----------------------
 	//Systeme de level SPEED
@@ -771,7 +771,7 @@ public class SystemeUpgrade : MonoBehaviour {
 		}
 	}
 	/** /
-		Systeme d'upgrade v‚hicule 1 
+		Systeme d'upgrade véhicule 1 
 	/**/
 	//----------------------
 	//Systeme de level SPEED
@@ -1482,7 +1482,7 @@ public class SystemeUpgrade : MonoBehaviour {
 		}
 	}
 	/** /
-		Systeme d'upgrade v‚hicule 2 
+		Systeme d'upgrade véhicule 2 
 	/**/
 	//----------------------
 	//Systeme de level SPEED
