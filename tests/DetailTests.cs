@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 30 to 38: run details, scenery, tools and ads.</summary>
+/// <summary>Run details, scenery, tools and ads.</summary>
 public class DetailTests : GameTest
 {
 	static GameObject Ground()

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 1 to 17: menus and shop, driven through Loader's buttons as the scenes join them.</summary>
+/// <summary>Menus and shop, driven through Loader's buttons as the scenes join them.</summary>
 public class MenuTests : GameTest
 {
 	Loader loader;

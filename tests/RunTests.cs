@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>Jobs 18 to 29: the garage and the run, through the Velo's systems as the run scenes join them.</summary>
+/// <summary>The garage and the run, through the Velo's systems as the run scenes join them.</summary>
 public class RunTests : GameTest
 {
 	void Garage()
