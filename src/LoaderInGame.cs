@@ -94,9 +94,7 @@ public class LoaderInGame : MonoBehaviour {
 	
     public void Mute() {
 		
-	   GameObject Sound = GameObject.Find ("Control - Mute");
-   
-	   UIToggle ControlSelectMute = Sound.GetComponent<UIToggle>();
+	   UIToggle ControlSelectMute = GameObject.Find ("Control - Mute").GetComponent<UIToggle>();
 	   
 	 // A checked toggle means muted. AudioListener.pause silences every source, and the stored
 	 // "Sound" value is what mute reapplies on load.

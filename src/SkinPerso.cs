@@ -13,12 +13,12 @@ public class SkinPerso : MonoBehaviour {
 				
 				
 				
-				GameObject[] Perso_00 = GameObject.FindGameObjectsWithTag ("PersoSkin_0" + PersoSkin);
+				GameObject[] persoSkins = GameObject.FindGameObjectsWithTag ("PersoSkin_0" + PersoSkin);
 
 				
-				foreach (var p0 in Perso_00) {
-					foreach (Transform t2 in p0.transform) {
-						t2.gameObject.SetActive(true);
+				foreach (var skin in persoSkins) {
+					foreach (Transform child in skin.transform) {
+						child.gameObject.SetActive(true);
 					}
 					
 					
@@ -26,11 +26,11 @@ public class SkinPerso : MonoBehaviour {
 				
 				
 				
-				GameObject[] Veh_0 = GameObject.FindGameObjectsWithTag ("VehiculeSkin_0" + VehSkin);
+				GameObject[] vehiculeSkins = GameObject.FindGameObjectsWithTag ("VehiculeSkin_0" + VehSkin);
 				
-				foreach (var v0 in Veh_0) {
-					foreach (Transform t2 in v0.transform) {
-						t2.gameObject.SetActive(true);
+				foreach (var skin in vehiculeSkins) {
+					foreach (Transform child in skin.transform) {
+						child.gameObject.SetActive(true);
 					}
 					
 					
