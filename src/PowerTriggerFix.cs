@@ -30,14 +30,14 @@ public class PowerTriggerFix : MonoBehaviour {
 	
 	void  OnTriggerEnter ( Collider other  ){
 		
-		if(other.tag == ("Power")){
+		if(other.tag == "Power"){
 			StartCoroutine( PowerCor());
 			PowerSys.barDisplay = 1.0f;
 			
-			ParticleSystem[] p = other.gameObject.GetComponentsInChildren <ParticleSystem> ();
-			foreach (var pp in p) {	
-				pp.Play();
-				pp.loop = false;	
+			ParticleSystem[] particules = other.gameObject.GetComponentsInChildren <ParticleSystem> ();
+			foreach (var p in particules) {	
+				p.Play();
+				p.loop = false;	
 			}
 			
 			other.renderer.enabled = false;
@@ -46,13 +46,13 @@ public class PowerTriggerFix : MonoBehaviour {
 		}
 		
 		
-		if(other.tag == ("Fart")){
+		if(other.tag == "Fart"){
 			StartCoroutine(FartCor());
 			FartSys.barDisplay = FartSys.barDisplay + 0.5f;
 			
-			ParticleSystem[] p = other.gameObject.GetComponentsInChildren <ParticleSystem> ();
-			foreach (var pp in p) {	
-				pp.Play();	
+			ParticleSystem[] particules = other.gameObject.GetComponentsInChildren <ParticleSystem> ();
+			foreach (var p in particules) {	
+				p.Play();	
 			}
 			
 			other.renderer.enabled = false;
@@ -62,7 +62,7 @@ public class PowerTriggerFix : MonoBehaviour {
 		}
 		
 		
-		if(other.tag == ("Coin100") || other.tag ==("Coin200") || other.tag ==("Coin500")){	
+		if(other.tag == "Coin100" || other.tag == "Coin200" || other.tag == "Coin500"){	
 			StartCoroutine(PiecesCor());	
 			CoinSys.ScoreSprite = 1;
 		}
